@@ -1,0 +1,768 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using Isometry;
+
+namespace Isometry
+{
+	public partial class MainForm : Form
+	{
+		/// <summary>
+		/// Colours one glossary row's matches in the source and target boxes and styles the grid
+		/// row as found or not found. IsChangeAll rescans both whole texts; otherwise only the
+		/// region around the last edit in the focused box is rescanned. Rows with an empty source
+		/// or target term are skipped.
+		/// </summary>
+		private void FindTarget(int index, bool IsChangeAll, bool IsTargetTextBoxFocused)
+		{
+			string text = this.GetTextFromObject(this.TermGridView["TermSourceDataGridViewTextBoxColumn", index].Value);
+			string text2 = this.GetTextFromObject(this.TermGridView["TermTargetDataGridViewTextBoxColumn", index].Value);
+			if (text == null || text == string.Empty || text2 == null || text2 == string.Empty)
+			{
+				return;
+			}
+			DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
+			// Math.Abs throws OverflowException when GetHashCode returns int.MinValue.
+			int num = text.GetHashCode();
+			num = Math.Abs(num);
+			// The colour is derived from the source term's hash so each term keeps a stable tint
+			// across calls. Each channel takes a different base-60 digit of the hash, so channels
+			// fall in 191..250. Example: num = 7261 gives R = 250-1 = 249, G = 250-1 = 249, B =
+			// 250-2 = 248.
+			Color color = Color.FromArgb(255, 250 - num % 60, 250 - num / 60 % 60, 250 - num / 60 / 60 % 60);
+			// A tint within 10 of the current-line background on every channel would be invisible,
+			// so it is moved away from that background.
+			if (color.R >= MySettings.Default.CurrentLineBackColor.R - 10 && color.R <= MySettings.Default.CurrentLineBackColor.R + 10 && color.G >= MySettings.Default.CurrentLineBackColor.G - 10 && color.G <= MySettings.Default.CurrentLineBackColor.G + 10 && color.B >= MySettings.Default.CurrentLineBackColor.B - 10 && color.B <= MySettings.Default.CurrentLineBackColor.B + 10)
+			{
+				// One hash in eight shifts all three channels; otherwise the low three bits of the
+				// hash pick which channels shift, so close terms do not all shift the same way.
+				if (num % 8 == 0)
+				{
+					color = Color.FromArgb(255, 180 + MySettings.Default.CurrentLineBackColor.R - color.R, 180 + MySettings.Default.CurrentLineBackColor.G - color.G, 180 + MySettings.Default.CurrentLineBackColor.B - color.B);
+				}
+				else
+				{
+					color = Color.FromArgb(255, (num % 2 == 1) ? (180 + MySettings.Default.CurrentLineBackColor.R - color.R) : color.R, (num / 2 % 2 == 1) ? (180 + MySettings.Default.CurrentLineBackColor.G - color.G) : color.G, (num / 2 / 2 % 2 == 1) ? (180 + MySettings.Default.CurrentLineBackColor.B - color.B) : color.B);
+				}
+			}
+			dataGridViewCellStyle.ForeColor = MySettings.Default.TermDataGridViewFoundForeColor;
+			dataGridViewCellStyle.BackColor = color;
+			if (IsChangeAll)
+			{
+				string text3;
+				if (this.TermContains(this.TargetRichTextBox.Text, text2, 0, false) != null)
+				{
+					int num2 = this.TermIndexOf(this.TargetRichTextBox.Text, text2, 0, out text3, false);
+					while (num2 >= 0 && num2 < this.TargetRichTextBox.TextLength)
+					{
+						// Recorded positions let later code know which target ranges carry which
+						// term row and colour.
+						this.Str2ColoredTextIndex.Add(new MainForm.ColoredIndex(num2, text3.Length, index, color));
+						this.TargetRichTextBox.Select(num2, text3.Length);
+						this.TargetRichTextBox.SelectionBackColor = color;
+						// Advancing by at least one keeps the loop moving when TermIndexOf reports
+						// a zero-length match.
+						num2 = this.TermIndexOf(this.TargetRichTextBox.Text, text2, num2 + Math.Max(text3.Length, 1), out text3, false);
+					}
+					num2 = this.TermIndexOf(this.SourceRichTextBox.Text, text, 0, out text3, true);
+					while (num2 >= 0 && num2 < this.SourceRichTextBox.TextLength)
+					{
+						this.Str1ColoredTextIndex.Add(new MainForm.ColoredIndex(num2, text3.Length, index, color));
+						this.SourceRichTextBox.Select(num2, text3.Length);
+						this.SourceRichTextBox.SelectionBackColor = color;
+						num2 = this.TermIndexOf(this.SourceRichTextBox.Text, text, num2 + Math.Max(text3.Length, 1), out text3, true);
+					}
+				}
+			}
+			else if (IsTargetTextBoxFocused)
+			{
+				string text4 = this.TargetRichTextBox.Text;
+				// The window starts one term length before the earlier of the last and current
+				// caret positions, so a match that straddles the edit point is still found. It is
+				// clamped to 0..TextLength.
+				int num3 = Math.Min(Math.Max(Math.Min(this.TargetRichTextBoxLastSelectionStart, this.TargetRichTextBoxNowSelectionStart) - text2.Length + 1, 0), this.TargetRichTextBox.TextLength);
+				int num4 = num3;
+				// Length is clamped so Substring never runs past the end of the text.
+				string text5 = text4.Substring(num3, Math.Min(Math.Max(this.TargetRichTextBoxNowSelectionStart - num4, 0) + text2.Length - 1, this.TargetRichTextBox.TextLength - num4));
+				string text6;
+				int num5 = this.TermIndexOf(text5, text2, 0, out text6, false);
+				if (num5 >= 0)
+				{
+					while (num5 >= 0 && num5 < this.TargetRichTextBox.TextLength)
+					{
+						// Offsets from TermIndexOf are relative to the window, so the window start
+						// is added back.
+						this.TargetRichTextBox.Select(num5 + num4, text6.Length);
+						this.TargetRichTextBox.SelectionBackColor = color;
+						num5 = this.TermIndexOf(text5, text2, num5 + Math.Max(text6.Length, 1), out text6, false);
+					}
+					// The source is recoloured only when the row was not already styled as found,
+					// so repeated typing does not rescan the source each time.
+					if (!this.TermGridView.Rows[index].DefaultCellStyle.Equals(dataGridViewCellStyle))
+					{
+						num5 = this.TermIndexOf(this.SourceRichTextBox.Text, text, 0, out text6, true);
+						while (num5 >= 0 && num5 < this.SourceRichTextBox.TextLength)
+						{
+							this.SourceRichTextBox.Select(num5, text.Length);
+							this.SourceRichTextBox.SelectionBackColor = color;
+							num5 = this.TermIndexOf(this.SourceRichTextBox.Text, text, num5 + Math.Max(text6.Length, 1), out text6, true);
+						}
+					}
+				}
+			}
+			else if (!IsTargetTextBoxFocused && this.SourceRichTextBoxNowSelectionStart - text.Length >= 0)
+			{
+				string text7;
+				int num6 = this.TermIndexOf(this.SourceRichTextBox.Text, text, Math.Min(Math.Max(this.SourceRichTextBoxLastSelectionStart - text.Length + 1, 0), this.SourceRichTextBox.TextLength), out text7, true);
+				// A match is accepted only if it begins before the current caret, meaning it lies
+				// in the text just edited.
+				if (num6 <= this.SourceRichTextBoxNowSelectionStart - 1 && num6 >= 0 && num6 < this.SourceRichTextBox.TextLength)
+				{
+					this.SourceRichTextBox.Select(num6, text7.Length);
+					this.SourceRichTextBox.SelectionBackColor = color;
+					if (!this.TermGridView.Rows[index].DefaultCellStyle.Equals(dataGridViewCellStyle))
+					{
+						num6 = this.TermIndexOf(this.TargetRichTextBox.Text, text2, 0, out text7, false);
+						while (num6 >= 0 && num6 < this.TargetRichTextBox.TextLength)
+						{
+							this.TargetRichTextBox.Select(num6, text7.Length);
+							this.TargetRichTextBox.SelectionBackColor = color;
+							for (int i = 0; i < text7.Length; i++)
+							{
+								this.TargetRichTextBox.Select(num6, 0);
+								this.TargetRichTextBox.SelectionBackColor = MySettings.Default.CurrentLineBackColor;
+							}
+							num6 = this.TermIndexOf(this.TargetRichTextBox.Text, text2, num6 + 1, out text7, false);
+						}
+					}
+				}
+			}
+			// Reference equality on DefaultCellStyle matters above: a fresh style object is built
+			// each call, so Equals is true only if this style was just assigned, not for an
+			// earlier call's style.
+			if (this.TermContains(this.TargetRichTextBox.Text, text2, 0, false) != null)
+			{
+				this.TermGridView.Rows[index].DefaultCellStyle = dataGridViewCellStyle;
+			}
+			if (this.TermContains(this.TargetRichTextBox.Text, text2, 0, false) == null)
+			{
+				// When the target no longer contains the term, source highlights are reset to the
+				// box background and the row reverts to its plain or alternating style by index
+				// parity.
+				if (this.TermGridView.Rows[index].DefaultCellStyle.Equals(dataGridViewCellStyle))
+				{
+					string text8;
+					int num7 = this.TermIndexOf(this.SourceRichTextBox.Text, text, 0, out text8, true);
+					while (num7 >= 0 && num7 < this.SourceRichTextBox.TextLength)
+					{
+						this.SourceRichTextBox.Select(num7, text8.Length);
+						this.SourceRichTextBox.SelectionBackColor = MySettings.Default.CurrentLineBackColor;
+						num7 = this.TermIndexOf(this.SourceRichTextBox.Text, text, num7 + 1, out text8, true);
+					}
+				}
+				if (index % 2 == 1)
+				{
+					this.TermGridView.Rows[index].DefaultCellStyle = this.TermGridView.AlternatingRowsDefaultCellStyle;
+					return;
+				}
+				this.TermGridView.Rows[index].DefaultCellStyle = this.TermGridView.RowsDefaultCellStyle;
+			}
+		}
+
+		private void MainForm_KeyDown(object sender, KeyEventArgs e)
+		{
+			this.IsChangedForFindForm = true;
+		}
+
+		/// <summary>
+		/// Writes the edited text of the current line back into the data set and pushes the old
+		/// text on the undo stack. A null argument checks both boxes; true only source, false only
+		/// target. A changed source also invalidates that line's memory matches and restarts the
+		/// background search. Any new edit clears the redo stack.
+		/// </summary>
+		private void CopyCurrentLineTextToDataSet(bool? IsSource = null)
+		{
+			bool? flag = IsSource;
+			bool flag2 = true;
+			if ((flag.GetValueOrDefault() == flag2 || flag == null) && this.SourceRichTextBox.Enabled && this.IsInEditMode && this.LineNom < this.IsometryDataSet.Translation.Count)
+			{
+				string empty = this.GetTextFromObject(this.IsometryDataSet.Translation[this.LineNom]["Source"]);
+				if (this.SourceRichTextBox.Text != empty)
+				{
+					this.IsometryDataSet.Translation[this.LineNom]["Source"] = this.SourceRichTextBox.Text;
+					this.SetTMRTMFinishedFalse(this.LineNom);
+					this.RunSearchTranslationBackgroundWorker();
+					// ActionNom increments per pushed change so undo entries keep their order.
+					this.AllUndoStack.Push(new MainForm.UndoRedoStackClass(true, this.LineNom, this.GetActionName(), this.ActionNom++, empty));
+					this.AllRedoStack.Clear();
+				}
+			}
+			flag = IsSource;
+			flag2 = false;
+			if ((flag.GetValueOrDefault() == flag2 || flag == null) && this.TargetRichTextBox.Enabled && this.IsInEditMode && this.LineNom < this.IsometryDataSet.Translation.Count)
+			{
+				string empty2 = this.GetTextFromObject(this.IsometryDataSet.Translation[this.LineNom]["Target"]);
+				if (this.TargetRichTextBox.Text != empty2)
+				{
+					this.IsometryDataSet.Translation[this.LineNom]["Target"] = this.TargetRichTextBox.Text;
+					this.AllUndoStack.Push(new MainForm.UndoRedoStackClass(false, this.LineNom, this.GetActionName(), this.ActionNom++, empty2));
+					this.AllRedoStack.Clear();
+				}
+			}
+		}
+
+		private void SaveSourceFileToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.CopyCurrentLineTextToDataSet(null);
+			this.SaveSource();
+		}
+
+		/// <summary>
+		/// Writes the file prefix from the first IndividualData row, then each segment followed by
+		/// its tag, so the source layout is rebuilt.
+		/// </summary>
+		private void SaveSource()
+		{
+			if (this.SourceTranslationSaveFileDialog.ShowDialog() == DialogResult.OK)
+			{
+				using (StreamWriter streamWriter = new StreamWriter(this.SourceTranslationSaveFileDialog.FileName))
+				{
+					if (this.IsometryDataSet.IndividualData.Count > 0)
+					{
+						streamWriter.Write(this.GetTextFromObject(this.IsometryDataSet.IndividualData[0]["Tag0"]));
+					}
+					for (int i = 0; i < this.IsometryDataSet.Translation.Count; i++)
+					{
+						streamWriter.Write(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Source"]));
+						streamWriter.Write(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]));
+					}
+				}
+			}
+		}
+
+		private void SaveTargetFileToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.CopyCurrentLineTextToDataSet(null);
+			this.SaveTarget();
+		}
+
+		private void SaveTarget()
+		{
+			if (this.TargetSaveFileDialog.ShowDialog() == DialogResult.OK)
+			{
+				using (StreamWriter streamWriter = new StreamWriter(this.TargetSaveFileDialog.FileName))
+				{
+					if (this.IsometryDataSet.IndividualData.Count > 0)
+					{
+						streamWriter.Write(this.GetTextFromObject(this.IsometryDataSet.IndividualData[0]["Tag0"]));
+					}
+					for (int i = 0; i < this.IsometryDataSet.Translation.Count; i++)
+					{
+						streamWriter.Write(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Target"]));
+						// With filter 2 a tag of one space is dropped, and with filter 3 tags of
+						// one or two spaces are dropped; any other filter writes every tag.
+						if (this.TargetSaveFileDialog.FilterIndex != 2 || !(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]) == " "))
+						{
+							if (this.TargetSaveFileDialog.FilterIndex != 3 || (!(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]) == " ") && !(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]) == "  ")))
+							{
+								streamWriter.Write(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]));
+							}
+						}
+					}
+				}
+			}
+		}
+
+		private void SaveTranslationToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.CopyCurrentLineTextToDataSet(null);
+			this.SaveTranslationFile();
+		}
+
+		/// <summary>
+		/// Writes one line per segment as source, a tab, then target. Tabs or newlines inside a
+		/// segment are written unchanged.
+		/// </summary>
+		private void SaveTranslationFile()
+		{
+			if (this.SourceTranslationSaveFileDialog.ShowDialog() == DialogResult.OK)
+			{
+				using (StreamWriter streamWriter = new StreamWriter(this.SourceTranslationSaveFileDialog.FileName))
+				{
+					for (int i = 0; i < this.IsometryDataSet.Translation.Count; i++)
+					{
+						streamWriter.Write(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Source"]));
+						streamWriter.Write("\t");
+						streamWriter.Write(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Target"]));
+						streamWriter.Write("\n");
+					}
+				}
+			}
+		}
+
+		private void OpenAnotherTermFileToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.CopyCurrentLineTextToDataSet(null);
+			this.EditProjectFile();
+		}
+
+		/// <summary>
+		/// Returns a fixed array of 1000 entries; slots past the table count stay null, and more
+		/// than 1000 files throws IndexOutOfRangeException.
+		/// </summary>
+		private string[] GetTermFileNames()
+		{
+			string[] array = new string[1000];
+			int num = 0;
+			int i = 0;
+			while (i < this.IsometryDataSet.TermFileTable.Count)
+			{
+				array[num++] = this.GetTextFromObject(this.IsometryDataSet.TermFileTable[i]["FileName"]);
+				i++;
+			}
+			return array;
+		}
+
+		private string[] GetTMFileNames()
+		{
+			string[] array = new string[1000];
+			for (int i = 0; i < this.IsometryDataSet.TMFileTable.Count; i++)
+			{
+				array[i] = this.GetTextFromObject(this.IsometryDataSet.TMFileTable[i]["FileName"]);
+			}
+			return array;
+		}
+
+		private int[] GetTermScores()
+		{
+			int[] array = new int[1000];
+			for (int i = 0; i < this.IsometryDataSet.TermFileTable.Count; i++)
+			{
+				array[i] = this.IsometryDataSet.TermFileTable[i].Score;
+			}
+			return array;
+		}
+
+		/// <summary>
+		/// Opens the project dialog with the current term and memory files, then applies the
+		/// differences: removed files are deleted, term files whose score changed are rescored,
+		/// added files are read. Comparisons run on the full 1000-slot arrays, so null slots match
+		/// each other and are neither deleted nor added.
+		/// </summary>
+		private void EditProjectFile()
+		{
+			NewProjectForm newProjectForm = new NewProjectForm();
+			string[] termFileNames = this.GetTermFileNames();
+			int[] termScores = this.GetTermScores();
+			newProjectForm.TermFileNames = termFileNames;
+			newProjectForm.TermFileScores = termScores;
+			string[] tmfileNames = this.GetTMFileNames();
+			newProjectForm.TMFileNames = tmfileNames;
+			newProjectForm.ProjectFileName = this.ProjectFilePath;
+			// Requires at least one IndividualData row.
+			newProjectForm.SourceFileName = this.IsometryDataSet.IndividualData[0].SourceFileName;
+			newProjectForm.CanProjectFileNameChanged = false;
+			newProjectForm.CanSourcetFileNameChanged = false;
+			newProjectForm.CreateButtonName = Localization.変更;
+			if (newProjectForm.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			string[] termFileNames2 = newProjectForm.TermFileNames;
+			int[] termFileScores = newProjectForm.TermFileScores;
+			int num = 0;
+			int num2 = 0;
+			int num3 = 0;
+			while (num3 < termFileNames.Length)
+			{
+				num2 = 0;
+				while (num2 < termFileNames2.Length && !(termFileNames[num3] == termFileNames2[num2]))
+				{
+					num2++;
+				}
+				if (num2 == termFileNames2.Length)
+				{
+					this.DeleteTermFile(termFileNames[num3]);
+				}
+				else if (termScores[num3] != termFileScores[num2])
+				{
+					this.SetTermFileScore(termFileNames[num3], termFileScores[num2]);
+				}
+				num3++;
+			}
+			for (num = 0; num < termFileNames2.Length; num++)
+			{
+				num2 = 0;
+				while (num2 < termFileNames.Length && !(termFileNames2[num] == termFileNames[num2]))
+				{
+					num2++;
+				}
+				if (num2 == termFileNames.Length)
+				{
+					// The file array ends with a null entry as the reader's terminator.
+					this.ReadTermFiles(new string[]
+					{
+						termFileNames2[num],
+						null
+					}, new int[]
+					{
+						newProjectForm.TermFileScores[num]
+					});
+				}
+			}
+			bool flag = false;
+			string[] tmfileNames2 = newProjectForm.TMFileNames;
+			for (int i = 0; i < tmfileNames.Length; i++)
+			{
+				num2 = 0;
+				while (num2 < tmfileNames2.Length && !(tmfileNames[i] == tmfileNames2[num2]))
+				{
+					num2++;
+				}
+				if (num2 == tmfileNames2.Length)
+				{
+					this.DeleteTMFile(tmfileNames[i]);
+					flag = true;
+				}
+			}
+			for (int j = 0; j < tmfileNames2.Length; j++)
+			{
+				num2 = 0;
+				while (num2 < tmfileNames.Length && !(tmfileNames2[j] == tmfileNames[num2]))
+				{
+					num2++;
+				}
+				if (num2 == tmfileNames.Length)
+				{
+					this.ReadTMFiles(new string[]
+					{
+						tmfileNames2[j],
+						null
+					});
+					flag = true;
+				}
+			}
+			// Any change to memory files invalidates every cached memory match, so the relations
+			// are cleared once after all changes.
+			if (flag)
+			{
+				this.ClearTMRelation();
+			}
+		}
+
+		private void SetTermFileScore(string filename, int score)
+		{
+			// Single quotes are doubled so the name can sit inside a DataTable filter string
+			// literal.
+			string escapedFileName = (filename ?? string.Empty).Replace("'", "''");
+			DataRow[] array = this.IsometryDataSet.Term.Select("FileName = '" + escapedFileName + "'");
+			for (int i = 0; i < array.Length; i++)
+			{
+				MyDataSet.TermRow termRow = (MyDataSet.TermRow)array[i];
+				termRow["Score"] = score;
+			}
+			array = this.IsometryDataSet.TermFileTable.Select("FileName = '" + escapedFileName + "'");
+			for (int i = 0; i < array.Length; i++)
+			{
+				MyDataSet.TermFileTableRow termFileTableRow = (MyDataSet.TermFileTableRow)array[i];
+				termFileTableRow["Score"] = score;
+			}
+		}
+
+		/// <summary>
+		/// Cancels the running search before clearing, then marks every line as unsearched and
+		/// restarts the search over all lines.
+		/// </summary>
+		private void ClearTMRelation()
+		{
+			this.SearchTranslationBackgroundWorker.CancelAsync();
+			this.IsometryDataSet.TMRelation.Clear();
+			foreach (MyDataSet.TranslationRow translationRow in this.IsometryDataSet.Translation)
+			{
+				translationRow.TMRTMFinished = false;
+			}
+			this.RunSearchTranslationBackgroundWorker();
+		}
+
+		private void OpenAnotherTranslationMemoryFileToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.CopyCurrentLineTextToDataSet(null);
+			this.EditProjectFile();
+		}
+
+		private void DetailSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.CopyCurrentLineTextToDataSet(null);
+			this.SetDetailSettings();
+		}
+
+		private void SetDetailSettings()
+		{
+			DetailSettingsForm detailSettingsForm = new DetailSettingsForm();
+			if (detailSettingsForm.ShowDialog() == DialogResult.OK)
+			{
+				if (detailSettingsForm.TMRealationNeedInitialize)
+				{
+					this.ClearTMRelation();
+				}
+				this.SetSettings(detailSettingsForm.DataGridViewCellsNeedResized);
+			}
+		}
+
+		/// <summary>
+		/// Shifts each channel by 30, upward unless that exceeds 255, so selection colours stay
+		/// visibly distinct from the background. Example: (240, 100, 250) becomes (210, 130, 220).
+		/// </summary>
+		private Color GetLittleBitDifferentColor(Color originalColor)
+		{
+			int red;
+			if (originalColor.R + 30 <= 255)
+			{
+				red = originalColor.R + 30;
+			}
+			else
+			{
+				red = originalColor.R - 30;
+			}
+			int green;
+			if (originalColor.G + 30 <= 255)
+			{
+				green = originalColor.G + 30;
+			}
+			else
+			{
+				green = originalColor.G - 30;
+			}
+			int blue;
+			if (originalColor.B + 30 <= 255)
+			{
+				blue = originalColor.B + 30;
+			}
+			else
+			{
+				blue = originalColor.B - 30;
+			}
+			return Color.FromArgb(255, red, green, blue);
+		}
+
+		/// <summary>
+		/// Applies display settings to every box and grid. Row auto-size modes are changed only
+		/// when the argument is true, since resizing large grids is costly.
+		/// </summary>
+		private void SetSettings(bool dataGridViewRowsModeChanged)
+		{
+			// The thread culture follows the source language, which affects culture-sensitive
+			// string comparisons and formatting afterwards.
+			Thread.CurrentThread.CurrentCulture = MySettings.Default.SourceCulture;
+			this.SourceRichTextBox.BackColor = MySettings.Default.CurrentLineBackColor;
+			this.TargetRichTextBox.BackColor = MySettings.Default.CurrentLineBackColor;
+			this.SourceRichTextBox.ForeColor = MySettings.Default.NormalTextColor;
+			this.TargetRichTextBox.ForeColor = MySettings.Default.NormalTextColor;
+			this.SourceRichTextBox.Font = MySettings.Default.SourceRichTextBoxFont;
+			this.TargetRichTextBox.Font = MySettings.Default.TargetRichTextBoxFont;
+			// Setting Font alone does not restyle text that already carries its own font, so all
+			// text is selected and its font set, then the selection is collapsed.
+			this.SourceRichTextBox.SelectAll();
+			this.TargetRichTextBox.SelectAll();
+			this.SourceRichTextBox.SelectionFont = MySettings.Default.SourceRichTextBoxFont;
+			this.TargetRichTextBox.SelectionFont = MySettings.Default.TargetRichTextBoxFont;
+			this.SourceRichTextBox.SelectionLength = 0;
+			this.TargetRichTextBox.SelectionLength = 0;
+			this.TMStr1Box.ForeColor = MySettings.Default.NormalTextColor;
+			this.TMStr2Box.ForeColor = MySettings.Default.NormalTextColor;
+			this.TMStr1Box.Font = MySettings.Default.SourceRichTextBoxFont;
+			this.TMStr2Box.Font = MySettings.Default.TargetRichTextBoxFont;
+			this.TMStr1Box.SelectAll();
+			this.TMStr2Box.SelectAll();
+			this.TMStr1Box.SelectionFont = MySettings.Default.SourceRichTextBoxFont;
+			this.TMStr2Box.SelectionFont = MySettings.Default.TargetRichTextBoxFont;
+			this.TMStr1Box.SelectionLength = 0;
+			this.TMStr2Box.SelectionLength = 0;
+			this.BeforeGridView.Font = MySettings.Default.DataGridViewFont;
+			this.BeforeGridView.ForeColor = MySettings.Default.NormalTextColor;
+			this.BeforeGridView.BackgroundColor = MySettings.Default.TranslationDataGridViewBackColor;
+			this.BeforeGridView.RowsDefaultCellStyle.BackColor = MySettings.Default.TranslationDataGridViewBackColor;
+			this.BeforeGridView.RowsDefaultCellStyle.ForeColor = MySettings.Default.NormalTextColor;
+			this.BeforeGridView.RowsDefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TranslationDataGridViewBackColor);
+			this.BeforeGridView.RowsDefaultCellStyle.SelectionForeColor = MySettings.Default.NormalTextColor;
+			this.BeforeGridView.AlternatingRowsDefaultCellStyle.BackColor = MySettings.Default.TranslationDataGridViewAlternatingBackColor;
+			this.BeforeGridView.AlternatingRowsDefaultCellStyle.ForeColor = MySettings.Default.NormalTextColor;
+			this.BeforeGridView.AlternatingRowsDefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TranslationDataGridViewBackColor);
+			this.BeforeGridView.AlternatingRowsDefaultCellStyle.SelectionForeColor = MySettings.Default.NormalTextColor;
+			this.BeforeGridView.DefaultCellStyle.BackColor = MySettings.Default.TranslationDataGridViewBackColor;
+			this.BeforeGridView.DefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TranslationDataGridViewBackColor);
+			this.AfterGridView.Font = MySettings.Default.DataGridViewFont;
+			this.AfterGridView.ForeColor = MySettings.Default.NormalTextColor;
+			this.AfterGridView.BackgroundColor = MySettings.Default.TranslationDataGridViewBackColor;
+			this.AfterGridView.RowsDefaultCellStyle.BackColor = MySettings.Default.TranslationDataGridViewBackColor;
+			this.AfterGridView.RowsDefaultCellStyle.ForeColor = MySettings.Default.NormalTextColor;
+			this.AfterGridView.RowsDefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TranslationDataGridViewBackColor);
+			this.AfterGridView.RowsDefaultCellStyle.SelectionForeColor = MySettings.Default.NormalTextColor;
+			this.AfterGridView.AlternatingRowsDefaultCellStyle.BackColor = MySettings.Default.TranslationDataGridViewAlternatingBackColor;
+			this.AfterGridView.AlternatingRowsDefaultCellStyle.ForeColor = MySettings.Default.NormalTextColor;
+			this.AfterGridView.AlternatingRowsDefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TranslationDataGridViewBackColor);
+			this.AfterGridView.AlternatingRowsDefaultCellStyle.SelectionForeColor = MySettings.Default.NormalTextColor;
+			this.AfterGridView.DefaultCellStyle.BackColor = MySettings.Default.TranslationDataGridViewBackColor;
+			this.AfterGridView.DefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TranslationDataGridViewBackColor);
+			this.TMDataGridView.Font = MySettings.Default.DataGridViewFont;
+			this.TMDataGridView.ForeColor = MySettings.Default.NormalTextColor;
+			this.TMDataGridView.BackgroundColor = MySettings.Default.TMDataGridViewBackColor;
+			this.TMDataGridView.RowsDefaultCellStyle.ForeColor = MySettings.Default.NormalTextColor;
+			this.TMDataGridView.RowsDefaultCellStyle.BackColor = MySettings.Default.TMDataGridViewBackColor;
+			this.TMDataGridView.RowsDefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TMDataGridViewBackColor);
+			this.TMDataGridView.RowsDefaultCellStyle.SelectionForeColor = MySettings.Default.NormalTextColor;
+			this.TMDataGridView.AlternatingRowsDefaultCellStyle.ForeColor = MySettings.Default.NormalTextColor;
+			this.TMDataGridView.AlternatingRowsDefaultCellStyle.BackColor = MySettings.Default.TMDataGridViewAlternatingBackColor;
+			this.TMDataGridView.AlternatingRowsDefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TMDataGridViewBackColor);
+			this.TMDataGridView.AlternatingRowsDefaultCellStyle.SelectionForeColor = MySettings.Default.NormalTextColor;
+			this.TMDataGridView.DefaultCellStyle.BackColor = MySettings.Default.TMDataGridViewBackColor;
+			this.TMDataGridView.DefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TMDataGridViewBackColor);
+			this.TermGridView.Font = MySettings.Default.DataGridViewFont;
+			this.TermGridView.ForeColor = MySettings.Default.NormalTextColor;
+			this.TermGridView.BackgroundColor = MySettings.Default.TermDataGridViewBackColor;
+			this.TermGridView.RowsDefaultCellStyle.ForeColor = MySettings.Default.TermDataGridViewNotFoundForeColor;
+			this.TermGridView.RowsDefaultCellStyle.BackColor = MySettings.Default.TermDataGridViewBackColor;
+			this.TermGridView.RowsDefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TermDataGridViewBackColor);
+			this.TermGridView.RowsDefaultCellStyle.SelectionForeColor = MySettings.Default.NormalTextColor;
+			this.TermGridView.AlternatingRowsDefaultCellStyle.ForeColor = MySettings.Default.TermDataGridViewNotFoundForeColor;
+			this.TermGridView.AlternatingRowsDefaultCellStyle.BackColor = MySettings.Default.TermDataGridViewAlternatingBackColor;
+			this.TermGridView.AlternatingRowsDefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TermDataGridViewBackColor);
+			this.TermGridView.AlternatingRowsDefaultCellStyle.SelectionForeColor = MySettings.Default.NormalTextColor;
+			this.TermGridView.DefaultCellStyle.BackColor = MySettings.Default.TermDataGridViewBackColor;
+			this.TermGridView.DefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.TermDataGridViewBackColor);
+			this.HitCountDataGridView.Font = MySettings.Default.DataGridViewFont;
+			this.HitCountDataGridView.ForeColor = MySettings.Default.NormalTextColor;
+			this.HitCountDataGridView.BackgroundColor = MySettings.Default.HitCountDataGridViewBackColor;
+			this.HitCountDataGridView.RowsDefaultCellStyle.ForeColor = MySettings.Default.NormalTextColor;
+			this.HitCountDataGridView.RowsDefaultCellStyle.BackColor = MySettings.Default.HitCountDataGridViewBackColor;
+			this.HitCountDataGridView.RowsDefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.HitCountDataGridViewBackColor);
+			this.HitCountDataGridView.RowsDefaultCellStyle.SelectionForeColor = MySettings.Default.NormalTextColor;
+			this.HitCountDataGridView.AlternatingRowsDefaultCellStyle.ForeColor = MySettings.Default.NormalTextColor;
+			this.HitCountDataGridView.AlternatingRowsDefaultCellStyle.BackColor = MySettings.Default.HitCountDataGridViewAlternatingBackColor;
+			this.HitCountDataGridView.AlternatingRowsDefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.HitCountDataGridViewBackColor);
+			this.HitCountDataGridView.AlternatingRowsDefaultCellStyle.SelectionForeColor = MySettings.Default.NormalTextColor;
+			this.HitCountDataGridView.DefaultCellStyle.BackColor = MySettings.Default.HitCountDataGridViewBackColor;
+			this.HitCountDataGridView.DefaultCellStyle.SelectionBackColor = this.GetLittleBitDifferentColor(MySettings.Default.HitCountDataGridViewBackColor);
+			// An interval of 0 disables auto-save; otherwise the setting is in seconds and the
+			// timer is restarted so the new interval takes effect.
+			if (MySettings.Default.AutoSaveTimerInterval == 0)
+			{
+				this.AutoSaveTimer.Stop();
+			}
+			else
+			{
+				this.AutoSaveTimer.Interval = MySettings.Default.AutoSaveTimerInterval * 1000;
+				this.AutoSaveTimer.Stop();
+				this.AutoSaveTimer.Start();
+			}
+			if (dataGridViewRowsModeChanged)
+			{
+				if (MySettings.Default.IsBeforeGridViewAutoSizeAllCells)
+				{
+					this.BeforeGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+				}
+				else
+				{
+					this.BeforeGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCells;
+				}
+				if (MySettings.Default.IsAfterGridViewAutoSizeAllCells)
+				{
+					this.AfterGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+				}
+				else
+				{
+					this.AfterGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCells;
+				}
+				if (MySettings.Default.IsTermGridViewAutoSizeAllCells)
+				{
+					this.TermGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+				}
+				else
+				{
+					this.TermGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
+				}
+				if (MySettings.Default.IsHitCountDataGridViewAutoSizeAllCells)
+				{
+					this.HitCountDataGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+				}
+				else
+				{
+					this.HitCountDataGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
+				}
+				if (MySettings.Default.IsTMDataGridViewAutoSizeAllCells)
+				{
+					this.TMDataGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+				}
+				else
+				{
+					this.TMDataGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
+				}
+			}
+			this.BeforeGridView.Refresh();
+			this.AfterGridView.Refresh();
+			this.TMDataGridView.Refresh();
+			this.TermGridView.Refresh();
+			this.HitCountDataGridView.Refresh();
+			// The setting is a whole percent; it is stored as a fraction, e.g. 70 becomes 0.7.
+			this.MinimumMatchingPercent = (double)MySettings.Default.MinimumMatchingPercent / 100.0;
+		}
+
+		private void SearchToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.CopyCurrentLineTextToDataSet(null);
+			FindReplaceForm findReplaceForm = new FindReplaceForm();
+			findReplaceForm.Show(this);
+			findReplaceForm.Init();
+		}
+
+		private void NextLineToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (this.LineNom < this.IsometryDataSet.Translation.Rows.Count - 1)
+			{
+				this.RefreshLine(this.LineNom + 1, false);
+			}
+		}
+
+		private void BeforeLineToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (this.LineNom > 0)
+			{
+				this.RefreshLine(this.LineNom - 1, false);
+			}
+		}
+
+		/// <summary>
+		/// For the target box, only consecutive undo entries with the unnamed action are undone,
+		/// stopping at the first named one; the flag then marks the text as changed. Other rich
+		/// text boxes undo one step.
+		/// </summary>
+		private void UndoCurrentLineToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (!object.Equals(sender, this.TargetRichTextBox))
+			{
+				if (sender is RichTextBox && (sender as RichTextBox).CanUndo)
+				{
+					(sender as RichTextBox).Undo();
+					return;
+				}
+			}
+			else
+			{
+				while (this.TargetRichTextBox.CanUndo)
+				{
+					if (!(this.TargetRichTextBox.UndoActionName == Localization.不明))
+					{
+						return;
+					}
+					this.TargetRichTextBox.Undo();
+					this.IsTargetRichTextBoxReallyChanged = true;
+				}
+			}
+		}
+	}
+}
