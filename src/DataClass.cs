@@ -226,3 +226,36 @@ public class ColoredIndex
         ColoredColor = _ColoredColor;
     }
 }
+
+/// <summary>
+/// One hit of FindReplaceForm: Length characters at FindReplaceRichTextBoxIndex in the source
+/// (IsSource) or target of line DataGridViewIndex, found in the control FindReplaceControlName.
+/// </summary>
+public class FindReplaceIndex
+{
+    public int FindReplaceRichTextBoxIndex;
+    public ControlName FindReplaceControlName;
+    public bool IsSource;
+    public int DataGridViewIndex;
+    public int Length;
+
+    public FindReplaceIndex(int _FindReplaceRichTextBoxIndex, ControlName _FindReplaceControlName, bool _IsSource, int _DataGridViewIndex, int _Length)
+    {
+        FindReplaceRichTextBoxIndex = _FindReplaceRichTextBoxIndex;
+        FindReplaceControlName = _FindReplaceControlName;
+        IsSource = _IsSource;
+        DataGridViewIndex = _DataGridViewIndex;
+        Length = _Length;
+    }
+}
+
+/// <summary>
+/// Orders cultures by their name, as the culture combo boxes show them (e.g. "en-GB" before "en-US").
+/// </summary>
+public class CultureInfoComparer : IComparer<System.Globalization.CultureInfo>
+{
+    public int Compare(System.Globalization.CultureInfo x, System.Globalization.CultureInfo y)
+    {
+        return string.CompareOrdinal(x.Name, y.Name);
+    }
+}

@@ -62,7 +62,7 @@ namespace Isometry
 					{
 						// Recorded positions let later code know which target ranges carry which
 						// term row and colour.
-						this.Str2ColoredTextIndex.Add(new MainForm.ColoredIndex(num2, text3.Length, index, color));
+						this.Str2ColoredTextIndex.Add(new ColoredIndex(num2, text3.Length, index, color));
 						this.TargetRichTextBox.Select(num2, text3.Length);
 						this.TargetRichTextBox.SelectionBackColor = color;
 						// Advancing by at least one keeps the loop moving when TermIndexOf reports
@@ -72,7 +72,7 @@ namespace Isometry
 					num2 = this.TermIndexOf(this.SourceRichTextBox.Text, text, 0, out text3, true);
 					while (num2 >= 0 && num2 < this.SourceRichTextBox.TextLength)
 					{
-						this.Str1ColoredTextIndex.Add(new MainForm.ColoredIndex(num2, text3.Length, index, color));
+						this.Str1ColoredTextIndex.Add(new ColoredIndex(num2, text3.Length, index, color));
 						this.SourceRichTextBox.Select(num2, text3.Length);
 						this.SourceRichTextBox.SelectionBackColor = color;
 						num2 = this.TermIndexOf(this.SourceRichTextBox.Text, text, num2 + Math.Max(text3.Length, 1), out text3, true);
@@ -198,7 +198,7 @@ namespace Isometry
 					this.SetTMRTMFinishedFalse(this.LineNom);
 					this.RunSearchTranslationBackgroundWorker();
 					// ActionNom increments per pushed change so undo entries keep their order.
-					this.AllUndoStack.Push(new MainForm.UndoRedoStackClass(true, this.LineNom, this.GetActionName(), this.ActionNom++, empty));
+					this.AllUndoStack.Push(new UndoRedoStackClass(true, this.LineNom, this.GetActionName(), this.ActionNom++, empty));
 					this.AllRedoStack.Clear();
 				}
 			}
@@ -210,7 +210,7 @@ namespace Isometry
 				if (this.TargetRichTextBox.Text != empty2)
 				{
 					this.IsometryDataSet.Translation[this.LineNom]["Target"] = this.TargetRichTextBox.Text;
-					this.AllUndoStack.Push(new MainForm.UndoRedoStackClass(false, this.LineNom, this.GetActionName(), this.ActionNom++, empty2));
+					this.AllUndoStack.Push(new UndoRedoStackClass(false, this.LineNom, this.GetActionName(), this.ActionNom++, empty2));
 					this.AllRedoStack.Clear();
 				}
 			}

@@ -582,7 +582,7 @@ namespace Isometry
                 EnableAll();
                 SourceRichTextBox.Text = GetTextFromObject(IsometryDataSet.Translation[0]["Source"]);
                 TargetRichTextBox.Text = GetTextFromObject(IsometryDataSet.Translation[0]["Target"]);
-                RefreshLine(0);
+                RefreshLine(0, false);
                 RunSearchTranslationBackgroundWorker();//前回のバックグラウンド処理を中止して訳文検索開始
                 if (MySettings.Default.AutoSaveTimerInterval > 0) { AutoSaveTimer.Start(); }
             }
