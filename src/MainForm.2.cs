@@ -176,7 +176,7 @@ namespace Isometry
 
 		private void MainForm_KeyDown(object sender, KeyEventArgs e)
 		{
-			this.IsChangedForFindForm = true;
+			this.IsFindReplaceChanged = true;
 		}
 
 		/// <summary>

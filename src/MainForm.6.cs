@@ -414,7 +414,7 @@ namespace Isometry
             // right after starting it, so each failure leads to one retry.
             if (SaveProjectFileBackgroundWorker.IsBusy == false)
             {
-                SaveProjectFileBackgroundWorker.RunWorkerAsync();
+                SaveProjectFileBackgroundWorker.RunWorkerAsync(IsometryDataSet);
                 SaveAgainTimer.Stop();
             }
         }

@@ -11,6 +11,200 @@ namespace Isometry
 	/// </summary>
 	public partial class MainForm : Form
 	{
+		#region フィールド
+		private LocalizeClass Localization;
+		private string ProjectFilePath = string.Empty;
+		/// <summary>現在書いている行</summary>
+		public int LineNom;
+		/// <summary>翻訳メモリのグリッドで表示している行</summary>
+		private int TMLineNom;
+		public ControlName MainFormActiveControlName = ControlName.TargetRichTextBox;
+		private bool Initializing;
+		private bool IsInEditMode;
+		public bool IsFindReplaceChanged = true;
+		public bool IsReplaceAll;
+		private bool IsSourceRichTextBoxReallyChanged;
+		private bool IsTargetRichTextBoxReallyChanged;
+		private bool IsBeforeGridViewReallyChanged = true;
+		private bool IsAfterGridViewReallyChanged = true;
+		private bool ReplacingWithTerms;
+		private bool ProjectSaved;
+		private bool ProjectClosed;
+		private bool AfterSearchTranslationSaveProjectFileAndCloseMainForm;
+		private bool AfterSearchTranslationSaveProjectFileAndCloseProject;
+		// 翻訳メモリの予備検索 (SearchTranslationBackgroundWorker)
+		private int BackgroundTMSearchLineNom = -1;
+		private bool NullifyBackgroundTMSearch;
+		private bool RunSearchTranslationBackgroundWorkerAfterCancellation;
+		private double MinimumMatchingPercent;
+		private int finishcharnom = 1;
+		// 翻訳メモリの照合に使った原文 (選択部分の検索では選択範囲)
+		private string SearchedText = string.Empty;
+		private int SearchedTextSelectionStart;
+		private int SearchedTextSelectionLength;
+		private bool TMDataGridViewIsWhole = true;
+		// Undo/Redo (行全体)
+		private Stack<UndoRedoStackClass> AllUndoStack = new Stack<UndoRedoStackClass>();
+		private Stack<UndoRedoStackClass> AllRedoStack = new Stack<UndoRedoStackClass>();
+		private int ActionNom;
+		// 用語で色付けした範囲
+		private List<ColoredIndex> Str1ColoredTextIndex = new List<ColoredIndex>();
+		private List<ColoredIndex> Str2ColoredTextIndex = new List<ColoredIndex>();
+		// 選択範囲の移り変わり (用語の再検索と上書きの検出)
+		private int SourceRichTextBoxLastSelectionStart, SourceRichTextBoxLastSelectionLength, SourceRichTextBoxNowSelectionStart, SourceRichTextBoxNowSelectionLength;
+		private int TargetRichTextBoxLastSelectionStart, TargetRichTextBoxLastSelectionLength, TargetRichTextBoxNowSelectionStart, TargetRichTextBoxNowSelectionLength;
+		private bool IsOverwrite;
+		private int OverwriteSelectionStart = -1;
+		private string OverwriteString = string.Empty;
+		/// <summary>Ctrl+Decimal で進める用語グリッドの行 (10行ずつ)</summary>
+		private int TermBias;
+		private Queue<int> HitSearchQueue = new Queue<int>();
+		private System.Drawing.Point CursorPointBeforeContextMenuStrip;
+		#endregion
+
+		public MainForm()
+		{
+			Initializing = true;
+			InitializeComponent();
+			SetTextLocalization();
+			SetSettings(true);
+			SetShortcutKeys();
+			SetSplitContainer();
+			SearchTMAutomaticallyToolStripMenuItem.Checked = MySettings.Default.IsSearchTMAutomatically;
+			SearchAfterOriginalSourceAlsoToolStripMenuItem.Checked = MySettings.Default.IsSearchAfterOriginalSourceAlso;
+			InitiateAll();
+			Initializing = false;
+		}
+
+		private string GetTextFromObject( object Obj ) {
+			if ( Obj == null || Obj == DBNull.Value ) {
+				return string.Empty;
+			}
+			return ( string )Obj;
+		}
+
+		private bool GetBooleanFromObject( object Obj ) {
+			if ( Obj == null || Obj == DBNull.Value ) {
+				return false;
+			}
+			return ( bool )Obj;
+		}
+
+		private int GetIntFromObject( object Obj ) {
+			if ( Obj == null || Obj == DBNull.Value ) {
+				return 0;
+			}
+			return Convert.ToInt32( Obj );
+		}
+
+		/// <summary>
+		/// 見つかった方の位置を返す。両方見つかれば小さい方、どちらも見つからなければ -1。
+		/// </summary>
+		private int MinimumIndex( int index1, int index2 ) {
+			if ( index1 < 0 ) return index2;
+			if ( index2 < 0 ) return index1;
+			return Math.Min( index1, index2 );
+		}
+
+		/// <summary>
+		/// Undo スタックに積む操作の名前。すべて置換の間の変更は一度に戻せるよう同じ名前にする。
+		/// </summary>
+		private string GetActionName() {
+			return IsReplaceAll ? Localization.置換 : Localization.不明;
+		}
+
+		/// <summary>
+		/// プロジェクトのない状態に戻す
+		/// </summary>
+		private void InitiateAll() {
+			IsInEditMode = false;
+			SearchTranslationBackgroundWorker.CancelAsync();
+			AutoSaveTimer.Stop();
+			SaveBeforeMainFormClosedTimer.Stop();
+			AfterSearchTranslationSaveProjectFileAndCloseMainForm = false;
+			AfterSearchTranslationSaveProjectFileAndCloseProject = false;
+			IsometryDataSet.Clear();
+			ProjectFilePath = string.Empty;
+			LineNom = 0;
+			TMLineNom = 0;
+			AllUndoStack.Clear();
+			AllRedoStack.Clear();
+			SourceRichTextBox.Clear();
+			TargetRichTextBox.Clear();
+			TMStr1Box.Clear();
+			TMStr2Box.Clear();
+			SetProjectControlsEnabled( false );
+			LineNomToolStripStatusLabel.Text = Localization.一致率;
+			TMInformationToolStripStatusLabel.Text = Localization.翻訳メモリ;
+		}
+
+		/// <summary>
+		/// プロジェクトを開いた状態にする
+		/// </summary>
+		private void EnableAll() {
+			SetProjectControlsEnabled( true );
+		}
+
+		private void SetProjectControlsEnabled( bool enabled ) {
+			foreach ( Control control in new Control[] { SourceRichTextBox, TargetRichTextBox, TMStr1Box, TMStr2Box, BeforeGridView, AfterGridView, TermGridView, TMDataGridView } ) {
+				control.Enabled = enabled;
+			}
+			foreach ( ToolStripItem item in new ToolStripItem[] { SaveProjectToolStripMenuItem, SaveProjectWithNameToolStripMenuItem, CloseProjectToolStripMenuItem,
+				AddSourceFileToolStripMenuItem, SaveSourceFileToolStripMenuItem, SaveTargetFileToolStripMenuItem, SaveTranslationToolStripMenuItem,
+				EditToolStripMenuItem, MoveToolStripMenuItem, TermToolStripMenuItem, TMToolStripMenuItem, CombineToolStripMenuItem, CombineOneToolStripMenuItem,
+				SeparateBothToolStripMenuItem, SeparateOneToolStripMenuItem, MoveHereToolStripMenuItem } ) {
+				item.Enabled = enabled;
+			}
+		}
+
+		/// <summary>
+		/// 翻訳メモリの二つのテキストボックスを、原文と訳文のテキストボックスの真下にそろえる
+		/// </summary>
+		private void RealignBoxes() {
+			int left = CurrentLineSplitContainer.SplitterDistance + CurrentLineSplitContainer.SplitterWidth;
+			int height = CurrentBeforeTMStrBoxSplitContainer.Panel2.ClientSize.Height;
+			TMStr1Box.SetBounds( 0, 0, CurrentLineSplitContainer.SplitterDistance, height );
+			TMStr2Box.SetBounds( left, 0, Math.Max( CurrentBeforeTMStrBoxSplitContainer.Panel2.ClientSize.Width - left, 0 ), height );
+		}
+
+		private void CurrentLineSplitContainer_SplitterMoved( object sender, EventArgs e ) {
+			RealignBoxes();
+		}
+
+		/// <summary>
+		/// 前のグリッドを、現在行の直前の行が一番下に見えるようにスクロールする
+		/// </summary>
+		private void BeforeGridView_AdjustArea() {
+			try {
+				BeforeGridView.FirstDisplayedScrollingRowIndex = Math.Max( LineNom - BeforeGridView.DisplayedRowCount( false ), 0 );
+			} catch ( System.ArgumentOutOfRangeException e ) {
+				Console.WriteLine( "BeforeGridView.FirstDisplayedScrollingRowIndex cannot be set" + e.ToString() );
+			}
+		}
+
+		/// <summary>
+		/// 登録した用語を用語集 (NewTerms) に加え、.isxml にも書き込む
+		/// </summary>
+		private void AddNewTerm( string source, string target, bool isCurrentLine ) {
+			MyDataSet temp = new MyDataSet();
+			try { temp.ReadXml( ProjectFilePath + ".isxml" ); }
+			catch { MessageBox.Show( Localization.ファイルを開くことができませんでした + "\n" + ProjectFilePath + ".isxml" ); return; }
+			IsometryDataSet.Term.AddTermRow( source, target, 100, "NewTerms", string.Empty, -1, IsometryDataSet.MaxIDTable[ 0 ].MaxID );
+			temp.Term.AddTermRow( source, target, 100, "NewTerms", string.Empty, -1, IsometryDataSet.MaxIDTable[ 0 ].MaxID );
+			IsometryDataSet.MaxIDTable[ 0 ].MaxID++;
+			try { temp.WriteXml( ProjectFilePath + ".isxml" ); }
+			catch { MessageBox.Show( Localization.ファイルに書き込むことができませんでした + "\n" + ProjectFilePath + ".isxml" ); }
+			ActionNameToolStripStatusLabel.Text = Localization.単語登録 + ": " + source + " - " + target;
+			SearchTerm( true );
+		}
+
+		/// <summary>
+		/// テキストボックスのカーソル位置に文字列を挿入する
+		/// </summary>
+		private void Insert( RichTextBox richTextBox, string text ) {
+			richTextBox.SelectedText = text;
+		}
+
 		/// <summary>
 		/// 予備検索で発見した前回の行の対照結果を削除する（その他の行は変更なし）
 		/// </summary>
