@@ -1073,6 +1073,7 @@ namespace Isometry {
             this.TermGridView.Leave += new System.EventHandler(this.TermGridView_Leave);
             this.TermGridView.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.TermGridView_RowsRemoved);
             this.TermGridView.Sorted += new System.EventHandler(this.TermGridView_Sorted);
+            this.TermGridView.DataSourceChanged += new System.EventHandler(this.TermGridView_DataSourceChanged);
             // 
             // TermSourceDataGridViewTextBoxColumn
             // 

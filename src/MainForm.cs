@@ -172,6 +172,30 @@ namespace Isometry
 		}
 
 		/// <summary>
+		/// Mono's DataGridView loses step with a bound list whose rows come and go under a filter
+		/// while its new-row placeholder is shown: it starts a new row of its own and keeps rows that
+		/// are gone. When the rows no longer match the list, the grid is bound again.
+		/// </summary>
+		private void TermBindingSource_ListChanged( object sender, ListChangedEventArgs e ) {
+			if ( TermGridView.DataSource != TermBindingSource || TermGridView.ContainsFocus ) return;
+			bool pending = TermBindingSource.Count > 0 && ( ( System.Data.DataRowView )TermBindingSource[ TermBindingSource.Count - 1 ] ).IsNew;
+			if ( pending || TermGridView.Rows.Count != TermBindingSource.Count + 1 ) {
+				if ( pending ) TermBindingSource.CancelEdit();
+				TermGridView.DataSource = null;
+				TermGridView.DataSource = TermBindingSource;
+			}
+		}
+
+		/// <summary>
+		/// The grid listens to the list again each time it is bound, so TermBindingSource_ListChanged
+		/// is moved behind it, to see the rows after the grid has changed them.
+		/// </summary>
+		private void TermGridView_DataSourceChanged( object sender, EventArgs e ) {
+			TermBindingSource.ListChanged -= TermBindingSource_ListChanged;
+			TermBindingSource.ListChanged += TermBindingSource_ListChanged;
+		}
+
+		/// <summary>
 		/// 前のグリッドを、現在行の直前の行が一番下に見えるようにスクロールする
 		/// </summary>
 		private void BeforeGridView_AdjustArea() {

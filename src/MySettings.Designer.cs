@@ -12,12 +12,19 @@ namespace Isometry {
           public System.Collections.Generic.List<System.Windows.Forms.Shortcut> IsometryShortcutKeys= new System.Collections.Generic.List<System.Windows.Forms.Shortcut>();
 
           public MySettings() {
+              this.SettingsSaving += this.SettingsSavingEventHandler;
           }
           
           private void SettingChangingEventHandler(object sender, System.Configuration.SettingChangingEventArgs e) {
           }
           
           private void SettingsSavingEventHandler(object sender, System.ComponentModel.CancelEventArgs e) {
+              // Mono saves a setting that still holds its default value as an empty value, which
+              // reads back as an empty colour or string; setting each value to itself makes it
+              // save the value.
+              foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
+                  this[property.Name] = this[property.Name];
+              }
           }
           
           public static MySettings Default {

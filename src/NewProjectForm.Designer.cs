@@ -200,12 +200,12 @@ namespace Isometry
             // 
             // TermReadDataGridView
             // 
-            this.TermReadDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.TermReadDataGridView.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.TermReadDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.TermReadDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.TermReadDataGridViewScoreColumn,
             this.TermReadDataGridViewFileNameColumn});
+            this.TermReadDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.TermReadDataGridView.Location = new System.Drawing.Point(118, 83);
             this.TermReadDataGridView.Name = "TermReadDataGridView";
             this.TermReadDataGridView.RowTemplate.Height = 21;

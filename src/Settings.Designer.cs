@@ -10,6 +10,19 @@ namespace Isometry.Properties {
           
           private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
           
+          public Settings() {
+              this.SettingsSaving += this.SettingsSavingEventHandler;
+          }
+          
+          private void SettingsSavingEventHandler(object sender, global::System.ComponentModel.CancelEventArgs e) {
+              // Mono saves a setting that still holds its default value as an empty value, which
+              // reads back as an empty colour or string; setting each value to itself makes it
+              // save the value.
+              foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
+                  this[property.Name] = this[property.Name];
+              }
+          }
+          
           public static Settings Default {
               get {
                   return defaultInstance;

@@ -6,6 +6,7 @@ namespace Isometry {
         
         #region Constructors
         public ShortcutKeysSettings() {
+            this.SettingsSaving += this.SettingsSavingEventHandler;
         }
         #endregion
 
@@ -13,6 +14,12 @@ namespace Isometry {
         private void SettingChangingEventHandler(object sender, global::System.Configuration.SettingChangingEventArgs e) {
         }
         private void SettingsSavingEventHandler(object sender, global::System.ComponentModel.CancelEventArgs e) {
+            // Mono saves a setting that still holds its default value as an empty value, which
+            // reads back as an empty colour or string; setting each value to itself makes it
+            // save the value.
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
+                this[property.Name] = this[property.Name];
+            }
         }
         #endregion
         

@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Isometry.Tests
+{
+    /// <summary>
+    /// Starts a real MainForm, reaches its private members by reflection and answers the modal
+    /// dialogs that a job opens.
+    /// </summary>
+    static class Harness
+    {
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "isometry-tests-" + Guid.NewGuid().ToString("N"));
+
+        public static string WriteFile(string name, string text)
+        {
+            Directory.CreateDirectory(Folder);
+            string path = Path.Combine(Folder, name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        public static MainForm Start()
+        {
+            Properties.Settings.Default.DisplayLanguageIndex = 0;
+            MySettings.Default.BackGroundTMSearchEnabled = false;
+            MySettings.Default.IsSearchTMAutomatically = true;
+            MySettings.Default.AutoSaveTimerInterval = 0;
+            var form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            try
+            {
+                return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        public static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+        }
+
+        /// <summary>Runs answer on the first form of type TForm that opens, while a modal loop runs.</summary>
+        public static void WhenOpened<TForm>(Action<TForm> answer) where TForm : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is TForm && open.Visible)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer((TForm)open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Closes the window without the question whether to save the project.</summary>
+        public static void Close(MainForm form)
+        {
+            Set(form, "ProjectSaved", true);
+            form.Close();
+            form.Dispose();
+        }
+
+        /// <summary>Creates a project through File, New project with the given files.</summary>
+        public static MainForm NewProject(string source, string terms = null, string tm = null, bool translation = false)
+        {
+            MainForm form = Start();
+            string project = Path.Combine(Folder, "p" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".ixml");
+            WhenOpened<NewProjectForm>(dialog =>
+            {
+                dialog.ProjectFileName = project;
+                dialog.SourceFileName = WriteFile("source.txt", source);
+                if (translation) Get<CheckBox>(dialog, "TranslationCheckBox").Checked = true;
+                if (terms != null) { dialog.TermFileNames = new[] { WriteFile("terms.txt", terms), null }; dialog.TermFileScores = new[] { 80 }; }
+                if (tm != null) dialog.TMFileNames = new[] { WriteFile("tm.txt", tm), null };
+                dialog.DialogResult = DialogResult.OK;
+            });
+            Call(form, "NewProjectToolStripMenuItem_Click", form, EventArgs.Empty);
+            Application.DoEvents();
+            return form;
+        }
+    }
+}
