@@ -1073,7 +1073,7 @@ namespace Isometry {
             this.TermGridView.Leave += new System.EventHandler(this.TermGridView_Leave);
             this.TermGridView.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.TermGridView_RowsRemoved);
             this.TermGridView.Sorted += new System.EventHandler(this.TermGridView_Sorted);
-            this.TermGridView.DataSourceChanged += new System.EventHandler(this.TermGridView_DataSourceChanged);
+            this.TermGridView.DataSourceChanged += new System.EventHandler(this.GridView_DataSourceChanged);
             // 
             // TermSourceDataGridViewTextBoxColumn
             // 
@@ -1131,6 +1131,7 @@ namespace Isometry {
             this.TMDataGridView.Leave += new System.EventHandler(this.TMDataGridView_Leave);
             this.TMDataGridView.MouseClick += new System.Windows.Forms.MouseEventHandler(this.TMDataGridView_MouseClick);
             this.TMDataGridView.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.TMDataGridView_RowsAdded);
+            this.TMDataGridView.DataSourceChanged += new System.EventHandler(this.GridView_DataSourceChanged);
             // 
             // TMIndexColumn
             // 

@@ -187,12 +187,24 @@ namespace Isometry
 		}
 
 		/// <summary>
-		/// The grid listens to the list again each time it is bound, so TermBindingSource_ListChanged
-		/// is moved behind it, to see the rows after the grid has changed them.
+		/// Mono's DataGridView raises no RowsAdded for the rows it takes from its bound list, so the
+		/// memory grid's own columns are filled in after each change of the list.
 		/// </summary>
-		private void TermGridView_DataSourceChanged( object sender, EventArgs e ) {
+		private void TMRelationBindingSource_ListChanged( object sender, ListChangedEventArgs e ) {
+			if ( TMDataGridView.DataSource == TMRelationBindingSource && TMDataGridView.RowCount > 0 && LineNom < IsometryDataSet.Translation.Count ) {
+				TMDataGridView_RowsAdded( TMDataGridView, new DataGridViewRowsAddedEventArgs( 0, TMDataGridView.RowCount ) );
+			}
+		}
+
+		/// <summary>
+		/// A grid listens to its list again each time it is bound, so the two ListChanged handlers
+		/// above are moved behind it, to see the rows after the grid has changed them.
+		/// </summary>
+		private void GridView_DataSourceChanged( object sender, EventArgs e ) {
 			TermBindingSource.ListChanged -= TermBindingSource_ListChanged;
 			TermBindingSource.ListChanged += TermBindingSource_ListChanged;
+			TMRelationBindingSource.ListChanged -= TMRelationBindingSource_ListChanged;
+			TMRelationBindingSource.ListChanged += TMRelationBindingSource_ListChanged;
 		}
 
 		/// <summary>
