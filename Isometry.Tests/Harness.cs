@@ -41,7 +41,8 @@ namespace Isometry.Tests
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
             }
         }
 
@@ -58,12 +59,58 @@ namespace Isometry.Tests
         /// <summary>Runs answer on the first form of type TForm that opens, while a modal loop runs.</summary>
         public static void WhenOpened<TForm>(Action<TForm> answer) where TForm : Form
         {
+            WhenOpened<TForm>(null, answer);
+        }
+
+        /// <summary>Answers the next message box with the given button.</summary>
+        public static void AnswerMessageBox(DialogResult result)
+        {
+            WhenOpened<Form>("MessageBoxForm", box => box.DialogResult = result);
+        }
+
+        /// <summary>Answers the next file dialog with a path and a filter index (from 1).</summary>
+        public static void AnswerFileDialog(string path, int filterIndex = 1)
+        {
+            WhenOpened<Form>("DialogForm", dialog =>
+            {
+                foreach (Control control in Controls(dialog))
+                {
+                    var box = control as ComboBox;
+                    if (box != null && box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDownList) box.SelectedIndex = filterIndex - 1;
+                    else if (box != null && box.GetType() == typeof(ComboBox)) box.Text = path;
+                }
+                foreach (Control control in Controls(dialog))
+                {
+                    if (control is Button && (control.Text == "Save" || control.Text == "Open")) ((Button)control).PerformClick();
+                }
+            });
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in Controls(child)) yield return grandchild;
+            }
+        }
+
+        /// <summary>Waits while a background worker of the window runs.</summary>
+        public static void WaitFor(MainForm form, string worker)
+        {
+            var w = Get<System.ComponentModel.BackgroundWorker>(form, worker);
+            for (int i = 0; i < 500 && w.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Application.DoEvents();
+        }
+
+        static void WhenOpened<TForm>(string typeName, Action<TForm> answer) where TForm : Form
+        {
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open is TForm && open.Visible)
+                    if (open is TForm && open.Visible && (typeName == null || open.GetType().Name == typeName))
                     {
                         timer.Stop();
                         timer.Dispose();

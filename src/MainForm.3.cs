@@ -376,9 +376,7 @@ namespace Isometry
                 catch { MessageBox.Show(Localization.ファイルを開くことができませんでした + "\n" + filenames[i]); return false; }
                 for (j = 0; j < strArray.Length; j++)
                 {
-                    string filename = string.Empty;
-                    // Keeps the text after the last '/'; a path using only '\' stays whole.
-                    foreach (string str in filenames[i].Split('/')) { filename = str; }
+                    string filename = filenames[i];
                     string[] str2 = strArray[j].Split('\t');
                     if (str2 != null && str2.Length >= 2 && str2[0] != null && str2[0] != string.Empty && str2[1] != null && str2[1] != string.Empty)
                     {

@@ -789,7 +789,7 @@ namespace Isometry
             int termcount = IsometryDataSet.Term.Count;
             // Each target separated by ";" is trimmed and added as its own new row. Empty parts
             // are skipped, and each new row gets CurrentLineIndex -1 and a fresh ID.
-            for (i = 0; i < termcount; termcount--, i++)
+            for (i = 0; i < termcount; termcount--)
             {
                 string[] targets = this.GetTextFromObject(IsometryDataSet.Term[i]["Target"]).Split(';');
                 for (j = 0; j < targets.Length; j++)
@@ -800,7 +800,7 @@ namespace Isometry
                         IsometryDataSet.Term.AddTermRow(this.GetTextFromObject(IsometryDataSet.Term[i]["Source"]), targets[j], this.GetIntFromObject(IsometryDataSet.Term[i]["Score"]), this.GetTextFromObject(IsometryDataSet.Term[i]["FileName"]), this.GetTextFromObject(IsometryDataSet.Term[i]["Note"]), -1, IsometryDataSet.MaxIDTable[0].MaxID++);
                     }
                 }
-                IsometryDataSet.Term.Rows.RemoveAt(j);
+                IsometryDataSet.Term.Rows.RemoveAt(i);
             }
         }
 

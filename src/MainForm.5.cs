@@ -253,9 +253,11 @@ namespace Isometry {
 		/// セルを編集モードにした時に、新規で生成された編集コントロールのカーソル位置を調節する
 		/// </summary>
 		private void BeforeGridView_CellEnter(object sender, DataGridViewCellEventArgs e) {
+			// Only while the grid has the focus: Mono's BeginEdit takes the focus from the text
+			// boxes when the program moves the current cell, as undo and redo do.
 			// Edit mode starts only when no editing control exists yet, so an edit already in
 			// progress keeps its caret.
-			if (BeforeGridView.EditingControl == null) {	//カーソル移動の間に編集モードの解除が行われた時に備えて
+			if (BeforeGridView.EditingControl == null && BeforeGridView.ContainsFocus) {	//カーソル移動の間に編集モードの解除が行われた時に備えて
 				BeforeGridView.BeginEdit(false);
 				if (BeforeGridView.EditingControl is DataGridViewTextBoxEditingControl) {
 					// Nudges the new editing control inside the cell so its text lines up with the
@@ -282,7 +284,7 @@ namespace Isometry {
 
 		private void AfterGridView_CellEnter(object sender, DataGridViewCellEventArgs e) {
 			// Same steps as BeforeGridView_CellEnter, for the target grid.
-			if (AfterGridView.EditingControl == null) {
+			if (AfterGridView.EditingControl == null && AfterGridView.ContainsFocus) {
 				AfterGridView.BeginEdit(false);
 				if (AfterGridView.EditingControl is DataGridViewTextBoxEditingControl) {
 					AfterGridView.EditingControl.Left = 2;

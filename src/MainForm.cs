@@ -123,6 +123,11 @@ namespace Isometry
 			SaveBeforeMainFormClosedTimer.Stop();
 			AfterSearchTranslationSaveProjectFileAndCloseMainForm = false;
 			AfterSearchTranslationSaveProjectFileAndCloseProject = false;
+			// グリッドのバインディングを切っておく (プロジェクトを開くときにつなぎ直す)
+			TMDataGridView.DataSource = null;
+			TermGridView.DataSource = null;
+			BeforeGridView.DataSource = null;
+			AfterGridView.DataSource = null;
 			IsometryDataSet.Clear();
 			ProjectFilePath = string.Empty;
 			LineNom = 0;
