@@ -156,6 +156,9 @@ namespace Isometry.Tests
             Assert.Equal(5, editor.TermGridView.RowCount);
             editor.Close();
 
+            form.TermGridView[1, 0].Value = "ぺん";
+            Assert.Equal(100, form.IsometryDataSet.Term[0].Score);
+            form.IsometryDataSet.Term[0]["Target"] = "ペン";
             Harness.Call(form, "DeleteSameTermToolStripMenuItem_Click", form, None);
             Assert.Equal(3, form.IsometryDataSet.Term.Count);
             Harness.Call(form, "DeleteNotUsedTermToolStripMenuItem_Click", form, None);

@@ -708,7 +708,8 @@ namespace Isometry
 							// When the edited column is the sort column, the row may have moved,
 							// so the whole term search runs again instead of checking this row
 							// alone.
-							if ( TermGridView.SortedColumn.Index == e.ColumnIndex ) {
+							// Mono names no SortedColumn for a grid sorted through its BindingSource.
+							if ( TermGridView.SortedColumn != null && TermGridView.SortedColumn.Index == e.ColumnIndex ) {
 								this.SearchTerm( false );
 							} else {
 								//訳語登録したら訳語を探索に変更
