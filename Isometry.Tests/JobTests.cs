@@ -153,7 +153,15 @@ namespace Isometry.Tests
             Harness.Call(form, "EditTermToolStripMenuItem_Click", form, None);
             var editor = (EditTermForm)form.OwnedForms[0];
             Application.DoEvents();
-            Assert.Equal(5, editor.TermGridView.RowCount);
+            Harness.Call(editor, "FindToolStripMenuItem_Click", editor, None);
+            var find = (FindReplaceForm)editor.OwnedForms[0];
+            Harness.Get<ComboBox>(find, "FindComboBox").Text = "筆";
+            Harness.Get<ComboBox>(find, "ReplaceComboBox").Text = "ふで";
+            Harness.Get<CheckBox>(find, "TargetCheckBox").Checked = true;
+            Harness.AnswerMessageBox(DialogResult.OK);
+            Harness.Call(find, "ReplaceAll_Click", find, None);
+            editor.TermGridView.EndEdit();
+            find.Close();
             editor.Close();
 
             form.TermGridView[1, 0].Value = "ぺん";
@@ -164,9 +172,9 @@ namespace Isometry.Tests
             Harness.Call(form, "DeleteNotUsedTermToolStripMenuItem_Click", form, None);
             Assert.Equal(2, form.IsometryDataSet.Term.Count);
             Harness.Call(form, "CombineSameSourceWordToolStripMenuItem_Click", form, None);
-            Assert.Equal("ペン;筆", form.IsometryDataSet.Term[0].Target);
+            Assert.Equal("ペン;ふで", form.IsometryDataSet.Term[0].Target);
             Harness.Call(form, "SplitTermToolStripMenuItem_Click", form, None);
-            Assert.Equal(new[] { "ペン", "筆" }, new[] { form.IsometryDataSet.Term[0].Target, form.IsometryDataSet.Term[1].Target });
+            Assert.Equal(new[] { "ペン", "ふで" }, new[] { form.IsometryDataSet.Term[0].Target, form.IsometryDataSet.Term[1].Target });
             Harness.Close(form);
         }
 
