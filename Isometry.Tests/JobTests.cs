@@ -43,6 +43,25 @@ namespace Isometry.Tests
         }
 
         [Fact]
+        public void NewProjectReplacesTheOneThatIsOpen()
+        {
+            MainForm form = Harness.NewProject("One. Two. Three.\n");
+            form.BeforeGridView.Focus();
+            form.BeforeGridView.CurrentCell = form.BeforeGridView[1, 2];
+            string project = Path.Combine(Harness.Folder, "second.ixml");
+            Harness.WhenOpened<NewProjectForm>(dialog =>
+            {
+                dialog.ProjectFileName = project;
+                dialog.SourceFileName = Harness.WriteFile("second.txt", "Only.\n");
+                dialog.DialogResult = DialogResult.OK;
+            });
+            Harness.Call(form, "NewProjectToolStripMenuItem_Click", form, None);
+            Assert.Equal(1, form.IsometryDataSet.Translation.Count);
+            Assert.Equal("Only.", form.SourceRichTextBox.Text);
+            Harness.Close(form);
+        }
+
+        [Fact]
         public void ProjectIsSavedClosedOpenedAndSavedOnExit()
         {
             MainForm form = Harness.NewProject("One. Two.\n");

@@ -66,6 +66,10 @@ namespace Isometry
 		{
 			Initializing = true;
 			InitializeComponent();
+			foreach ( System.Data.DataTable table in new System.Data.DataTable[] { IsometryDataSet.Translation, IsometryDataSet.Term, IsometryDataSet.TMRelation } ) {
+				table.RowDeleting += IsometryDataSet_RowsLeaving;
+				table.TableClearing += IsometryDataSet_RowsLeaving;
+			}
 			SetTextLocalization();
 			SetSettings(true);
 			SetShortcutKeys();
@@ -188,6 +192,17 @@ namespace Isometry
 				if ( pending ) TermBindingSource.CancelEdit();
 				TermGridView.DataSource = null;
 				TermGridView.DataSource = TermBindingSource;
+			}
+		}
+
+		/// <summary>
+		/// Mono's DataGridView keeps its current cell on a row that its list no longer holds and
+		/// fails the next time that cell is left, so the grids let go of the current cell before
+		/// rows leave the tables they show; the term grid keeps it while the user deletes its rows.
+		/// </summary>
+		private void IsometryDataSet_RowsLeaving( object sender, EventArgs e ) {
+			foreach ( DataGridView grid in new DataGridView[] { BeforeGridView, AfterGridView, TermGridView, TMDataGridView } ) {
+				if ( ( grid != TermGridView || ! grid.ContainsFocus ) && grid.CurrentCell != null && grid.CurrentCell.RowIndex < grid.RowCount ) grid.CurrentCell = null;
 			}
 		}
 
