@@ -27,6 +27,7 @@ namespace Isometry.Tests
             MySettings.Default.BackGroundTMSearchEnabled = false;
             MySettings.Default.IsSearchTMAutomatically = true;
             MySettings.Default.AutoSaveTimerInterval = 0;
+            MySettings.Default.HitCountWebSite = "http://127.0.0.1:9/search?q=";
             var form = new MainForm();
             form.Show();
             Application.DoEvents();
