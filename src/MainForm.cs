@@ -127,11 +127,6 @@ namespace Isometry
 			SaveBeforeMainFormClosedTimer.Stop();
 			AfterSearchTranslationSaveProjectFileAndCloseMainForm = false;
 			AfterSearchTranslationSaveProjectFileAndCloseProject = false;
-			// グリッドのバインディングを切っておく (プロジェクトを開くときにつなぎ直す)
-			TMDataGridView.DataSource = null;
-			TermGridView.DataSource = null;
-			BeforeGridView.DataSource = null;
-			AfterGridView.DataSource = null;
 			IsometryDataSet.Clear();
 			ProjectFilePath = string.Empty;
 			LineNom = 0;
@@ -198,11 +193,12 @@ namespace Isometry
 		/// <summary>
 		/// Mono's DataGridView keeps its current cell on a row that its list no longer holds and
 		/// fails the next time that cell is left, so the grids let go of the current cell before
-		/// rows leave the tables they show; the term grid keeps it while the user deletes its rows.
+		/// rows leave the tables they show; the term grid keeps it while the user deletes its rows,
+		/// but not when a table is cleared.
 		/// </summary>
 		private void IsometryDataSet_RowsLeaving( object sender, EventArgs e ) {
 			foreach ( DataGridView grid in new DataGridView[] { BeforeGridView, AfterGridView, TermGridView, TMDataGridView } ) {
-				if ( ( grid != TermGridView || ! grid.ContainsFocus ) && grid.CurrentCell != null && grid.CurrentCell.RowIndex < grid.RowCount ) grid.CurrentCell = null;
+				if ( ( e is System.Data.DataTableClearEventArgs || grid != TermGridView || ! grid.ContainsFocus ) && grid.CurrentCell != null && grid.CurrentCell.RowIndex < grid.RowCount ) grid.CurrentCell = null;
 			}
 		}
 
