@@ -123,6 +123,23 @@ namespace Isometry.Tests
             timer.Start();
         }
 
+        /// <summary>Runs Replace all of the window's find/replace form and gives back the sources.</summary>
+        public static string[] ReplaceAll(MainForm form, string find, string replace, Action<FindReplaceForm> setUp = null)
+        {
+            Call(form, "SearchToolStripMenuItem_Click", form, EventArgs.Empty);
+            var dialog = (FindReplaceForm)form.OwnedForms[0];
+            if (setUp != null) setUp(dialog);
+            Get<ComboBox>(dialog, "FindComboBox").Text = find;
+            Get<ComboBox>(dialog, "ReplaceComboBox").Text = replace;
+            AnswerMessageBox(DialogResult.OK);
+            Call(dialog, "ReplaceAll_Click", dialog, EventArgs.Empty);
+            form.BeforeGridView.EndEdit();
+            dialog.Close();
+            var sources = new System.Collections.Generic.List<string>();
+            foreach (MyDataSet.TranslationRow row in form.IsometryDataSet.Translation) sources.Add((string)row["Source"]);
+            return sources.ToArray();
+        }
+
         /// <summary>Closes the window without the question whether to save the project.</summary>
         public static void Close(MainForm form)
         {

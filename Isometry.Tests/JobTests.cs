@@ -230,15 +230,7 @@ namespace Isometry.Tests
         public void FindAndReplaceAllChangesTheLines()
         {
             MainForm form = Harness.NewProject("A pen. Two pens.\nNo ink.\n");
-            Harness.Call(form, "SearchToolStripMenuItem_Click", form, None);
-            var find = (FindReplaceForm)form.OwnedForms[0];
-            Harness.Get<ComboBox>(find, "FindComboBox").Text = "pen";
-            Harness.Get<ComboBox>(find, "ReplaceComboBox").Text = "pencil";
-            Harness.AnswerMessageBox(DialogResult.OK);
-            Harness.Call(find, "ReplaceAll_Click", find, None);
-            form.BeforeGridView.EndEdit();
-            Assert.Equal(new[] { "A pencil.", "Two pencils.", "No ink." }, new[] { Source(form, 0), Source(form, 1), Source(form, 2) });
-            find.Close();
+            Assert.Equal(new[] { "A pencil.", "Two pencils.", "No ink." }, Harness.ReplaceAll(form, "pen", "pencil"));
             Harness.Close(form);
         }
 

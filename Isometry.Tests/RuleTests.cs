@@ -98,18 +98,7 @@ namespace Isometry.Tests
         public void ReplaceAllStaysInsideTheChosenRange()
         {
             MainForm form = Harness.NewProject("pen.\npen.\npen.\n");
-            Harness.Call(form, "SearchToolStripMenuItem_Click", form, None);
-            var find = (FindReplaceForm)form.OwnedForms[0];
-            Harness.Call(find, "SetRange", 2, 2);
-            Harness.Get<ComboBox>(find, "FindComboBox").Text = "pen";
-            Harness.Get<ComboBox>(find, "ReplaceComboBox").Text = "ink";
-            Harness.AnswerMessageBox(DialogResult.OK);
-            Harness.Call(find, "ReplaceAll_Click", find, None);
-            form.BeforeGridView.EndEdit();
-            var sources = new List<string>();
-            foreach (MyDataSet.TranslationRow row in form.IsometryDataSet.Translation) sources.Add((string)row["Source"]);
-            Assert.Equal(new[] { "pen.", "ink.", "pen." }, sources.ToArray());
-            find.Close();
+            Assert.Equal(new[] { "pen.", "ink.", "pen." }, Harness.ReplaceAll(form, "pen", "ink", find => Harness.Call(find, "SetRange", 2, 2)));
             Harness.Close(form);
         }
 
