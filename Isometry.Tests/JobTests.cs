@@ -109,6 +109,20 @@ namespace Isometry.Tests
         }
 
         [Fact]
+        public void MovingBackALineShowsItsTerms()
+        {
+            MainForm form = Harness.NewProject("The cat sleeps on the warm mat. The dog runs in the green park! Ice covers the lake? My sister reads a long book.\n",
+                "cat\t猫\tanimal\t5\ndog\t犬\t\t3\nice\t氷\nbook\t本\n", "The cat sleeps on the mat.\t猫はマットの上で眠る。\nThe dog runs in the park.\t犬は公園を走る。\n");
+            Harness.Call(form, "NextLineToolStripMenuItem_Click", form, None);
+            Harness.Call(form, "NextLineToolStripMenuItem_Click", form, None);
+            Assert.Equal("ice", form.TermGridView[0, 0].Value);
+            Harness.Call(form, "BeforeLineToolStripMenuItem_Click", form, None);
+            Assert.Equal("The dog runs in the green park!", form.SourceRichTextBox.Text);
+            Assert.Equal(new object[] { "dog", "犬", 3 }, new[] { form.TermGridView[0, 0].Value, form.TermGridView[1, 0].Value, form.TermGridView[2, 0].Value });
+            Harness.Close(form);
+        }
+
+        [Fact]
         public void LinesAreCombinedAndSplitAtTheCaret()
         {
             MainForm form = Harness.NewProject("One. Two.\n");

@@ -59,6 +59,7 @@ namespace Isometry
 		/// <summary>Ctrl+Decimal で進める用語グリッドの行 (10行ずつ)</summary>
 		private int TermBias;
 		private Queue<int> HitSearchQueue = new Queue<int>();
+		private bool TermGridViewRebinding;
 		private System.Drawing.Point CursorPointBeforeContextMenuStrip;
 		#endregion
 
@@ -178,15 +179,21 @@ namespace Isometry
 		/// <summary>
 		/// Mono's DataGridView loses step with a bound list whose rows come and go under a filter
 		/// while its new-row placeholder is shown: it starts a new row of its own and keeps rows that
-		/// are gone. When the rows no longer match the list, the grid is bound again.
+		/// are gone. When the rows no longer match the list, the grid is bound again, without its
+		/// current cell (which would start a new row again); the list changes that this raises are
+		/// not handled again.
 		/// </summary>
 		private void TermBindingSource_ListChanged( object sender, ListChangedEventArgs e ) {
-			if ( TermGridView.DataSource != TermBindingSource || TermGridView.ContainsFocus ) return;
+			if ( TermGridViewRebinding || TermGridView.DataSource != TermBindingSource || TermGridView.ContainsFocus ) return;
 			bool pending = TermBindingSource.Count > 0 && ( ( System.Data.DataRowView )TermBindingSource[ TermBindingSource.Count - 1 ] ).IsNew;
 			if ( pending || TermGridView.Rows.Count != TermBindingSource.Count + 1 ) {
-				if ( pending ) TermBindingSource.CancelEdit();
-				TermGridView.DataSource = null;
-				TermGridView.DataSource = TermBindingSource;
+				TermGridViewRebinding = true;
+				try {
+					TermGridView.CurrentCell = null;
+					if ( pending ) TermBindingSource.CancelEdit();
+					TermGridView.DataSource = null;
+					TermGridView.DataSource = TermBindingSource;
+				} finally { TermGridViewRebinding = false; }
 			}
 		}
 
