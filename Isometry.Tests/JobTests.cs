@@ -180,6 +180,22 @@ namespace Isometry.Tests
         }
 
         [Fact]
+        public void TermsAreRegisteredFromTheTerminologyMenu()
+        {
+            MainForm form = Harness.NewProject("The server stores every file in a folder.\n");
+            form.SourceRichTextBox.Select(11, 6);
+            form.TargetRichTextBox.Text = "Le serveur stocke";
+            form.TargetRichTextBox.Select(11, 6);
+            Harness.Get<ToolStripMenuItem>(form, "RegisterInTermToolStripMenuItem").PerformClick();
+            form.SourceRichTextBox.Select(11, 6);
+            form.TargetRichTextBox.Select(11, 6);
+            Harness.Get<ToolStripMenuItem>(form, "SaveTermChangingToOriginalFormToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "stores", "store" }, new[] { form.IsometryDataSet.Term[0].Source, form.IsometryDataSet.Term[1].Source });
+            Assert.Equal("stocke", form.IsometryDataSet.Term[1].Target);
+            Harness.Close(form);
+        }
+
+        [Fact]
         public void GlossaryIsEditedAndCleanedUp()
         {
             MainForm form = Harness.NewProject("A pen.\n", "pen\tペン\npen\tペン\npen\t筆\ncat\t猫\n");

@@ -354,6 +354,11 @@ namespace Isometry {
 
 		#region ツール
 		private void RegisterInTermToolStripMenuItem_Click(object sender, EventArgs e) {
+			RegisterTerm(new KeyEventArgs(Keys.Enter), true);
+		}
+
+		private void SaveTermChangingToOriginalFormToolStripMenuItem_Click(object sender, EventArgs e) {
+			RegisterTerm(new KeyEventArgs(Keys.Control | Keys.Enter), true);
 		}
 
 		private void DeleteNotUsedTermToolStripMenuItem_Click(object sender, EventArgs e) {

@@ -649,6 +649,7 @@ namespace Isometry {
             // SaveTermChangingToOriginalFormToolStripMenuItem
             // 
             this.SaveTermChangingToOriginalFormToolStripMenuItem.Name = "SaveTermChangingToOriginalFormToolStripMenuItem";
+            this.SaveTermChangingToOriginalFormToolStripMenuItem.Click += new System.EventHandler(this.SaveTermChangingToOriginalFormToolStripMenuItem_Click);
             // 
             // RefreshLineToolStripMenuItem
             // 
