@@ -123,6 +123,22 @@ namespace Isometry.Tests
         }
 
         [Fact]
+        public void TypingInTheCurrentLineIsUndoneAndRedoneFromTheEditMenu()
+        {
+            MainForm form = Harness.NewProject("The cat sleeps.\n");
+            form.TargetRichTextBox.Focus();
+            var wndProc = typeof(RichTextBox).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            foreach (char c in "Le chat") wndProc.Invoke(form.TargetRichTextBox, new object[] { Message.Create(form.TargetRichTextBox.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
+            Harness.Get<ToolStripMenuItem>(form, "UndoCurrentLineToolStripMenuItem").PerformClick();
+            Assert.Equal("", form.TargetRichTextBox.Text);
+            Harness.Get<ToolStripMenuItem>(form, "RedoCurrentLineToolStripMenuItem").PerformClick();
+            Assert.Equal("Le chat", form.TargetRichTextBox.Text);
+            Harness.Get<RichTextBox>(form, "TMStr1Box").Focus();
+            Harness.Get<ToolStripMenuItem>(form, "RedoCurrentLineToolStripMenuItem").PerformClick();
+            Harness.Close(form);
+        }
+
+        [Fact]
         public void LinesAreCombinedAndSplitAtTheCaret()
         {
             MainForm form = Harness.NewProject("One. Two.\n");

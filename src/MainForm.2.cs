@@ -737,9 +737,9 @@ namespace Isometry
 		}
 
 		/// <summary>
-		/// For the target box, only consecutive undo entries with the unnamed action are undone,
-		/// stopping at the first named one; the flag then marks the text as changed. Other rich
-		/// text boxes undo one step.
+		/// For the target box, consecutive undo entries with the unnamed action are undone, the flag
+		/// marking the text as changed, and then the first named one. Other rich text boxes undo
+		/// one step.
 		/// </summary>
 		private void UndoCurrentLineToolStripMenuItem_Click(object sender, EventArgs e)
 		{
@@ -757,6 +757,7 @@ namespace Isometry
 				{
 					if (!(this.TargetRichTextBox.UndoActionName == Localization.不明))
 					{
+						this.TargetRichTextBox.Undo();
 						return;
 					}
 					this.TargetRichTextBox.Undo();

@@ -23,13 +23,16 @@ namespace Isometry
         //この項目がクリックされたとき
         private void RedoCurrentLineToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (sender.Equals(TargetRichTextBox))
+            if (TargetRichTextBox.Equals(sender))
             {
-                // Repeats Redo while the next redo step carries the Localization.不明 name, so
-                // several unnamed steps are redone in one click.
+                // Redoes one step, then repeats Redo while the next redo step carries the
+                // Localization.不明 name, so several unnamed steps are redone in one click.
+                if (TargetRichTextBox.CanRedo) { TargetRichTextBox.Redo(); }
                 while (TargetRichTextBox.CanRedo == true && TargetRichTextBox.RedoActionName == Localization.不明)
                 { TargetRichTextBox.Redo(); }
             }
+            else if (SourceRichTextBox.Equals(sender) && SourceRichTextBox.CanRedo)
+            { SourceRichTextBox.Redo(); }
         }
         //この項目がクリックされたとき
         private void UndoToolStripMenuItem_Click(object sender, EventArgs e)
