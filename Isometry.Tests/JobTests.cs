@@ -314,12 +314,16 @@ namespace Isometry.Tests
         public void CustomShortcutKeysAreAppliedToTheMenus()
         {
             MainForm form = Harness.Start();
+            string shown = null;
             Harness.WhenOpened<ShortcutKeysEditorForm>(dialog =>
             {
-                dialog.NewShortcutKeys[7] = "Ctrl+J";
+                Harness.Get<ListBox>(dialog, "ShortcutKeysListBox").SelectedIndex = 7;
+                shown = Harness.Get<TextBox>(dialog, "ShortcutKeyTextBox").Text;
+                Harness.Call(dialog, "ShortcutKeyTextBox_KeyDown", dialog, new KeyEventArgs(Keys.Control | Keys.J));
                 Harness.Call(dialog, "OKButton_Click", dialog, None);
             });
             Harness.Call(form, "CustomizeShortCutKeysToolStripMenuItem_Click", form, None);
+            Assert.Equal("Ctrl+N", shown);
             Assert.Equal(Keys.Control | Keys.J, Harness.Get<ToolStripMenuItem>(form, "NextLineToolStripMenuItem").ShortcutKeys);
             ShortcutKeysSettings.Default.Reset();
             Harness.Close(form);

@@ -172,10 +172,9 @@ namespace Isometry
             // NewShortcutKeys.
             if (ShortcutKeysListBox.SelectedIndex >= 0)
             {
-                KeysConverter Converter = new KeysConverter();
                 // The list holds text, not Keys values. What is shown is the stored text of the
                 // selected command.
-                ShortcutKeyTextBox.Text = Converter.ConvertToString(NewShortcutKeys[ShortcutKeysListBox.SelectedIndex]);
+                ShortcutKeyTextBox.Text = NewShortcutKeys[ShortcutKeysListBox.SelectedIndex];
             }
         }
 
