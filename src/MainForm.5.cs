@@ -79,9 +79,15 @@ namespace Isometry {
 			else if (HitCountWebBrowser.Url.AbsoluteUri == "about:blankhelp8_en.html")
 				HitCountWebBrowser.DocumentText = Properties.Resources.help8_en;
 
+			// A help page (the help site, or a built-in page, which loads as "about:...") takes
+			// nothing off the queue; it only lets a waiting query start.
+			if (HitCountWebBrowser.Url.AbsoluteUri == Localization.ヘルプのサイト || HitCountWebBrowser.Url.AbsoluteUri.StartsWith("about:")) {
+				SearchHits();
+				return;
+			}
 			int s, t;
-			// Every completed navigation takes one row index off the queue, including help page
-			// loads. The result below is written to that row.
+			// A completed hit-count query takes its row index off the queue. The result below is
+			// written to that row.
 			int queueTop = HitSearchQueue.Dequeue();
 			string text2check = "</b> of about <b>";
 			s = HitCountWebBrowser.DocumentText.IndexOf(text2check);
