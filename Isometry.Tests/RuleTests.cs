@@ -103,6 +103,25 @@ namespace Isometry.Tests
         }
 
         [Fact]
+        public void FindNextStaysEnabledWhenTheSameTextIsSearchedAgain()
+        {
+            MainForm form = Harness.NewProject("One. Two. Three. Four. The end.\n");
+            Harness.Call(form, "SearchToolStripMenuItem_Click", form, None);
+            var dialog = (FindReplaceForm)form.OwnedForms[0];
+            Harness.Get<ComboBox>(dialog, "FindComboBox").Text = "end";
+            var buttons = new[] { Harness.Get<Button>(dialog, "SearchNext"), Harness.Get<Button>(dialog, "Replace"), Harness.Get<Button>(dialog, "ReplaceAll") };
+            for (int round = 0; round < 3; round++)
+            {
+                buttons[0].PerformClick();
+                Harness.AnswerMessageBox(DialogResult.OK);
+                buttons[0].PerformClick();
+            }
+            Assert.All(buttons, button => Assert.True(button.Enabled));
+            dialog.Close();
+            Harness.Close(form);
+        }
+
+        [Fact]
         public void TargetExportKeepsOrDropsTheBlanksBetweenSentences()
         {
             MainForm form = Harness.NewProject("A.  B. C.\n");

@@ -623,6 +623,9 @@ namespace Isometry
             }
             FindComboBox.Items.Insert(0, temp);
             FindComboBox.Text = temp;
+            // Mono raises TextChanged with an empty text when the selected item is removed, and not
+            // always again when the text is set back, so the buttons follow the text here.
+            SearchNext.Enabled = ReplaceAll.Enabled = Replace.Enabled = temp.Length > 0;
             string temp1 = ReplaceComboBox.Text;
             if ((index = ReplaceComboBox.Items.IndexOf(ReplaceComboBox.Text)) >= 0)
             {
