@@ -157,6 +157,14 @@ namespace Isometry.Tests
         public void MemoryMatchesAreFoundInTheBackgroundAndUsed()
         {
             MainForm form = Harness.NewProject("This is a pen.\nThe book is red.\n", null, "This is a red pen.\tこれは赤いペンです。\nThe book is blue.\tその本は青い。\n");
+            // A selection search on a line not yet searched leaves the line to the whole-line search.
+            MySettings.Default.IsSearchTMAutomatically = false;
+            Harness.Call(form, "NextLineToolStripMenuItem_Click", form, None);
+            form.SourceRichTextBox.Select(4, 4);
+            Harness.Call(form, "SearchSelectedTextToolStripMenuItem_Click", form, None);
+            Assert.Equal("The book is blue.", Harness.Get<RichTextBox>(form, "TMStr1Box").Text);
+            MySettings.Default.IsSearchTMAutomatically = true;
+            Harness.Call(form, "BeforeLineToolStripMenuItem_Click", form, None);
             MySettings.Default.BackGroundTMSearchEnabled = true;
             Harness.Call(form, "RunSearchTranslationBackgroundWorker");
             for (int i = 0; i < 20 && (int)Harness.Call(form, "GetNotSearchedLineNom") >= 0; i++) Harness.WaitFor(form, "SearchTranslationBackgroundWorker");
@@ -170,6 +178,7 @@ namespace Isometry.Tests
             Harness.Call(form, "SearchSelectedTextToolStripMenuItem_Click", form, None);
             Assert.Equal(1, Harness.Get<DataGridView>(form, "TMDataGridView").RowCount);
             Assert.Equal("This is a red pen.", Harness.Get<RichTextBox>(form, "TMStr1Box").Text);
+            Assert.NotEmpty(form.IsometryDataSet.TMRelation.Select("IsSelf = false AND TranslationID = " + form.IsometryDataSet.Translation[0].ID));
             Harness.Close(form);
         }
 

@@ -317,9 +317,10 @@ namespace Isometry
 		/// <param name="IsWhole">選択なしすべて検索ならTrue。選択ありならFalse。</param>
 		/// <param name="pairtmlist">MySettings.Default.MaxSaveTM順に並んでいる検索結果</param>
 		private void RegisterSearchedTM( int OriginalSourceNom, bool IsWhole, List<PairTM> pairtmlist ) {
-			// The flag is set before any rows are added, so it is true even when the list is
-			// empty; an empty result still counts as finished and will not be searched again.
-			IsometryDataSet.Translation[ OriginalSourceNom ][ "TMRTMFinished" ] = true; // TMRelationが生成済みであることが分かるようにしておく
+			// A whole-line search sets the flag before any rows are added, so it is true even when
+			// the list is empty; an empty result still counts as finished and will not be searched
+			// again. A selection search leaves the flag as it is.
+			if ( IsWhole ) IsometryDataSet.Translation[ OriginalSourceNom ][ "TMRTMFinished" ] = true; // TMRelationが生成済みであることが分かるようにしておく
 			for ( int j = 0; j < pairtmlist.Count; j++ ) {
 				int id;
 				if ( IsWhole ) {
@@ -350,11 +351,11 @@ namespace Isometry
 			try {
 				pairtmlist = new List<PairTM>();
 				// A whole-line search is skipped when this line already has its results
-				// (TMRTMFinished); a selection search always runs. The old results for the line
-				// are removed before new ones are collected, so the same pairs are not added
-				// twice.
+				// (TMRTMFinished); a selection search always runs. Before a whole-line search in
+				// the foreground the old results for the line are removed, so the same pairs are
+				// not added twice; the background search leaves the tables of the window alone.
 				if ( ! IsWhole || ! GetBooleanFromObject( SearchTMDataSet.Translation[ OriginalSourceNom ][ "TMRTMFinished" ] ) ) {
-					RemoveResultFromTMByChangingFilter( OriginalSourceNom );
+					if ( IsWhole && ! IsBackgroundWorker ) RemoveResultFromTMByChangingFilter( OriginalSourceNom );
 					for ( i = 0; i < SearchTMDataSet.TM.Count; i++ ) { //TM内のforループ
 						pairtm = SearchTM( GetTextFromObject( SearchTMDataSet.TM[ i ][ "Source" ] ), originalSource, IsWhole );
 						if ( pairtm != null ) {
@@ -610,9 +611,9 @@ namespace Isometry
 
 		private void TMDataGridView_RowsAdded( object sender, DataGridViewRowsAddedEventArgs e )
 		{
-			// The memory grid is filled in only after results exist for the current line; before
-			// that the rows are left as they are.
-			if ( GetBooleanFromObject( IsometryDataSet.Translation[ LineNom ][ "TMRTMFinished" ] ) )
+			// The memory grid is filled in only after results exist for the current line or while
+			// it shows a selection search; before that the rows are left as they are.
+			if ( GetBooleanFromObject( IsometryDataSet.Translation[ LineNom ][ "TMRTMFinished" ] ) || ! TMDataGridViewIsWhole )
 			{
 				// isself一致 ============================
 				DataGridViewCellStyle sBack1 = new DataGridViewCellStyle();

@@ -404,7 +404,7 @@ namespace Isometry {
 		}
 
 		private void RefreshTMStrBox() {
-			if (GetBooleanFromObject(IsometryDataSet.Translation[LineNom]["TMRTMFinished"])) {
+			if (GetBooleanFromObject(IsometryDataSet.Translation[LineNom]["TMRTMFinished"]) || !TMDataGridViewIsWhole) {
 
 				if (TMDataGridView.RowCount > TMLineNom) {
 					TMRelationBindingSource.Sort = "MatchingPercent DESC, IsSelf DESC";
