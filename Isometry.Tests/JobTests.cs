@@ -150,6 +150,16 @@ namespace Isometry.Tests
             form.SourceRichTextBox.SelectionStart = 4;
             Harness.Call(form, "SeparateBothToolStripMenuItem_Click", form, None);
             Assert.Equal(new[] { "One.", " Two." }, new[] { Source(form, 0), Source(form, 1) });
+
+            // The context menu puts the caret where it was opened, wherever the window stands.
+            form.Location = new System.Drawing.Point(300, 100);
+            form.TargetRichTextBox.Text = "Un. Deux.";
+            form.MainFormActiveControlName = ControlName.TargetRichTextBox;
+            System.Drawing.Point at = form.TargetRichTextBox.GetPositionFromCharIndex(3);
+            Cursor.Position = form.TargetRichTextBox.PointToScreen(new System.Drawing.Point(at.X + 1, at.Y + 4));
+            Harness.Call(form, "CurrentLineContextMenuStrip_Opening", form, new System.ComponentModel.CancelEventArgs());
+            Harness.Call(form, "SeparateOneToolStripMenuItem_Click", form, None);
+            Assert.Equal(new[] { "Un.", " Deux." }, new[] { Target(form, 0), Target(form, 1) });
             Harness.Close(form);
         }
 

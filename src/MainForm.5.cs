@@ -232,8 +232,8 @@ namespace Isometry {
 		/// </summary>
 		private void CurrentLineContextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e) {
 			// The two boxes sit side by side. The first box whose right edge is at or past the
-			// cursor X is the one that gets the caret.
-			if (Cursor.Position.X <= SourceRichTextBox.Right) {
+			// cursor X, both taken in the box's parent, is the one that gets the caret.
+			if (SourceRichTextBox.Parent.PointToClient(Cursor.Position).X <= SourceRichTextBox.Right) {
 				Point localPoint = SourceRichTextBox.PointToClient(Cursor.Position);
 				SourceRichTextBox.SelectionStart = SourceRichTextBox.GetCharIndexFromPosition(localPoint);
 				Point localPosPoint = SourceRichTextBox.GetPositionFromCharIndex(SourceRichTextBox.SelectionStart);
@@ -242,7 +242,7 @@ namespace Isometry {
 				// a click right of 'c', the index goes from 2 to 3.
 				if (SourceRichTextBox.SelectionStart == SourceRichTextBox.TextLength - 1 && localPoint.X > localPosPoint.X + 3)
 					SourceRichTextBox.SelectionStart = SourceRichTextBox.TextLength;
-			} else if (Cursor.Position.X <= TargetRichTextBox.Right) {
+			} else if (TargetRichTextBox.Parent.PointToClient(Cursor.Position).X <= TargetRichTextBox.Right) {
 				Point localPoint = TargetRichTextBox.PointToClient(Cursor.Position);
 				TargetRichTextBox.SelectionStart = TargetRichTextBox.GetCharIndexFromPosition(localPoint);
 				Point localPosPoint = TargetRichTextBox.GetPositionFromCharIndex(TargetRichTextBox.SelectionStart);
