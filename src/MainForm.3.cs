@@ -618,9 +618,8 @@ namespace Isometry
                 else
                 {
                     MyDataSet TempMyDataSet = new MyDataSet();
-                    // TempMyDataSet refers to the live IsometryDataSet itself, so the worker reads
-                    // the same object the UI keeps editing.
-                    TempMyDataSet = IsometryDataSet;
+                    // The worker writes a copy, so the UI can keep editing the live data set.
+                    TempMyDataSet = (MyDataSet)IsometryDataSet.Copy();
                     //バックグラウンド処理が終わっているか調べる
                     if (SaveProjectFileBackgroundWorker.IsBusy == false)
                     {//バックグラウンド開始

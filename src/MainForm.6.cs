@@ -299,8 +299,8 @@ namespace Isometry
             // previous save is still running is dropped, not queued.
             if (ProjectFilePath != null && ProjectFilePath != String.Empty && AutoSaveBackgroundWorker.IsBusy == false)
             {
-                // The same data set instance the form uses is handed to the worker thread.
-                AutoSaveBackgroundWorker.RunWorkerAsync(IsometryDataSet);
+                // The worker thread gets a copy of the data set, so the UI can keep editing it.
+                AutoSaveBackgroundWorker.RunWorkerAsync(IsometryDataSet.Copy());
             }
         }
 
@@ -317,13 +317,16 @@ namespace Isometry
                 // becomes "a.ixml.autosave.ixml" and the project file itself is not written here.
                 myDataSet.WriteXml(ProjectFilePath + ".autosave.ixml");
             } catch (InvalidOperationException ex) {
-                // Every exception is caught and written to the console, so none of them reaches
-                // RunWorkerCompleted as e.Error.
+                // Every exception is caught and written to the console; the run is then marked
+                // cancelled, so RunWorkerCompleted does not report it as saved.
                 System.Console.WriteLine("Cannot AutoSave." + ex.ToString());
+                e.Cancel = true;
             } catch (RowNotInTableException ex) {
                 System.Console.WriteLine("Cannot AutoSave." + ex.ToString());
+                e.Cancel = true;
             } catch {
                 System.Console.WriteLine("Cannot AutoSave. Unknown Reasons.");
+                e.Cancel = true;
             }
         }
 
@@ -334,8 +337,8 @@ namespace Isometry
         /// <param name="e"></param>
         private void AutoSaveBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The status text is updated only when the worker reports no error.
-            if (e.Error == null)
+            // The status text is updated only when the worker reports no error and no failure.
+            if (e.Error == null && !e.Cancelled)
             {
                 ActionNameToolStripStatusLabel.Text = Localization.自動保存しました;
             }
@@ -414,7 +417,7 @@ namespace Isometry
             // right after starting it, so each failure leads to one retry.
             if (SaveProjectFileBackgroundWorker.IsBusy == false)
             {
-                SaveProjectFileBackgroundWorker.RunWorkerAsync(IsometryDataSet);
+                SaveProjectFileBackgroundWorker.RunWorkerAsync(IsometryDataSet.Copy());
                 SaveAgainTimer.Stop();
             }
         }
