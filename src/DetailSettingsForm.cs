@@ -349,9 +349,12 @@ namespace Isometry
             MySettings.Default.MaxSaveTMNom = (int)MaxTMNumericUpDown.Value;
             MySettings.Default.MinimumMatchingPercent = (int)MinMatchingPercentNumericUpDown.Value;
 
-            // Only the Before grid checkbox is compared. Changes to the other auto-size boxes are
-            // saved but do not raise DataGridViewCellsNeedResized.
-            if (MySettings.Default.IsBeforeGridViewAutoSizeAllCells != BeforeGridViewAutoSizeAllCellsCheckBox.Checked)
+            // A change to any of the auto-size boxes raises DataGridViewCellsNeedResized.
+            if (MySettings.Default.IsBeforeGridViewAutoSizeAllCells != BeforeGridViewAutoSizeAllCellsCheckBox.Checked ||
+                MySettings.Default.IsAfterGridViewAutoSizeAllCells != AfterGridViewAutoSizeAllCellsCheckBox.Checked ||
+                MySettings.Default.IsTermGridViewAutoSizeAllCells != TermDataGridViewAutoSizeAllCellsCheckBox.Checked ||
+                MySettings.Default.IsTMDataGridViewAutoSizeAllCells != TMDataGridViewAutoSizeAllCellsCheckBox.Checked ||
+                MySettings.Default.IsHitCountDataGridViewAutoSizeAllCells != HitCountDataGridViewAutoSizeAllCellsCheckBox.Checked)
             {
                 DataGridViewCellsNeedResized = true;
             }

@@ -1200,18 +1200,20 @@ namespace Isometry
             }
             if (FoundMatch != null && FoundMatch.Value == Tbx.SelectedText)
             {
+                // Only a regular expression expands substitutions such as $1; plain text goes in as it is.
+                string ReplaceText = RegularExpressionCheckBox.Checked ? FoundMatch.Result(ReplaceString) : ReplaceString;
                 if (!ReverseChecked)
                 {
                     LineNom = GetLineNom();
                     if (LineNom != null)
                     {
                         LineNom.FindReplaceRichTextBoxIndex = LineNom.FindReplaceRichTextBoxIndex
-                         - (FoundMatch.Result(ReplaceString).Length - Tbx.SelectedText.Length);
-                        LineNom.Length = LineNom.Length + (FoundMatch.Result(ReplaceString).Length - Tbx.SelectedText.Length);
+                         - (ReplaceText.Length - Tbx.SelectedText.Length);
+                        LineNom.Length = LineNom.Length + (ReplaceText.Length - Tbx.SelectedText.Length);
                         Index = Index + FoundMatch.Value.Length - 1;
                     }
                 }
-                Tbx.SelectedText = FoundMatch.Result(ReplaceString);
+                Tbx.SelectedText = ReplaceText;
                 Tbx.SelectionLength = 0;
                 return true;
             }
@@ -1313,6 +1315,8 @@ namespace Isometry
 
         private void SourceCheckBox_CheckedChanged(object sender, EventArgs e)
         {
+            NeedInitialize = true;
+            ReplaceAllRemainedButton.Enabled = false;
         }
 
         private void ReplaceComboBox_TextChanged(object sender, EventArgs e)

@@ -485,7 +485,7 @@ namespace Isometry {
 				用語集グリッドの背景色 = "Background Color of Term Grid";
 				用語集グリッドの交代背景色 = "Alternating Background Color of Term Grid";
 				翻訳メモリグリッドの背景色翻訳メモリサーチ = "Background Color of TM Grid (TM Search)";
-				翻訳メモリグリッドの背景色セルフサーチ = "Alternating Background Color of TM Grid (Self Search)";
+				翻訳メモリグリッドの背景色セルフサーチ = "Background Color of TM Grid (Self Search)";
 				ウェブ検索グリッドの背景色 = "Background Color of Web Search Grid";
 				ウェブ検索グリッドの交代背景色 = "Alternating Background Color of Web Search Grid";
 				用語集編集グリッドの背景色 = "Background Color of Term Edit Grid";
@@ -802,6 +802,7 @@ namespace Isometry {
 			// operating system, not the one chosen above. This runs after both branches, so 不明 is
 			// set even when DisplayLanguageIndex is neither 0 nor 1.
 			不明 = richTextBox.UndoActionName;
+			richTextBox.Dispose ();
 		}
 	}
 }

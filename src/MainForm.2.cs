@@ -108,7 +108,7 @@ namespace Isometry
 						num5 = this.TermIndexOf(this.SourceRichTextBox.Text, text, 0, out text6, true);
 						while (num5 >= 0 && num5 < this.SourceRichTextBox.TextLength)
 						{
-							this.SourceRichTextBox.Select(num5, text.Length);
+							this.SourceRichTextBox.Select(num5, text6.Length);
 							this.SourceRichTextBox.SelectionBackColor = color;
 							num5 = this.TermIndexOf(this.SourceRichTextBox.Text, text, num5 + Math.Max(text6.Length, 1), out text6, true);
 						}

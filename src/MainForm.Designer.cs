@@ -105,6 +105,7 @@ namespace Isometry {
         private void DisplayLanguageToolStripMenuItem_Click(object sender, EventArgs e) {
             ChooseDisplayLanguageForm ChooseDisplayLanguageForm1 = new ChooseDisplayLanguageForm();
             ChooseDisplayLanguageForm1.ShowDialog();
+            ChooseDisplayLanguageForm1.Dispose();
             global::Isometry.Properties.Settings.Default.Save();
             SetTextLocalization();
         }
@@ -131,6 +132,7 @@ namespace Isometry {
                 }
                 RunSearchTranslationBackgroundWorker();
             }
+            OpenOriginalSourceFileDialog.Dispose();
         }
         #endregion
 

@@ -280,9 +280,7 @@ namespace Isometry
             NewProjectSaveFileDialog.Filter = Localization.Isometryプロジェクトファイルixml;
             CreateButton.Text = Localization.作成;
             CancellingButton.Text = Localization.キャンセル;
-            // This header belongs to a column not added to either grid, so the visible Score
-            // header keeps its text from the designer.
-            dataGridViewTextBoxColumn2.HeaderText = Localization.重要度スコア;
+            TermReadDataGridViewScoreColumn.HeaderText = Localization.重要度スコア;
             TranslationCheckBox.Text = Localization.対訳;
             this.Text = Localization.新規プロジェクトの作成;
             RemoveTermButton.Text = Localization.削除;
