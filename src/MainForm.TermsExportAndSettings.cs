@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using Isometry;
 
 namespace Isometry
 {
@@ -20,124 +18,123 @@ namespace Isometry
 		/// </summary>
 		private void FindTarget(int index, bool IsChangeAll, bool IsTargetTextBoxFocused)
 		{
-			string text = this.GetTextFromObject(this.TermGridView["TermSourceDataGridViewTextBoxColumn", index].Value);
-			string text2 = this.GetTextFromObject(this.TermGridView["TermTargetDataGridViewTextBoxColumn", index].Value);
-			if (text == null || text == string.Empty || text2 == null || text2 == string.Empty)
+			string sourceTerm = this.GetTextFromObject(this.TermGridView["TermSourceDataGridViewTextBoxColumn", index].Value);
+			string targetTerm = this.GetTextFromObject(this.TermGridView["TermTargetDataGridViewTextBoxColumn", index].Value);
+			if (sourceTerm == null || sourceTerm == string.Empty || targetTerm == null || targetTerm == string.Empty)
 			{
 				return;
 			}
 			DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
 			// Math.Abs throws OverflowException when GetHashCode returns int.MinValue.
-			int num = text.GetHashCode();
-			num = Math.Abs(num);
+			int hash = sourceTerm.GetHashCode();
+			hash = Math.Abs(hash);
 			// The colour is derived from the source term's hash so each term keeps a stable tint
 			// across calls. Each channel takes a different base-60 digit of the hash, so channels
-			// fall in 191..250. Example: num = 7261 gives R = 250-1 = 249, G = 250-1 = 249, B =
+			// fall in 191..250. Example: hash = 7261 gives R = 250-1 = 249, G = 250-1 = 249, B =
 			// 250-2 = 248.
-			Color color = Color.FromArgb(255, 250 - num % 60, 250 - num / 60 % 60, 250 - num / 60 / 60 % 60);
+			Color color = Color.FromArgb(255, 250 - hash % 60, 250 - hash / 60 % 60, 250 - hash / 60 / 60 % 60);
 			// A tint within 10 of the current-line background on every channel would be invisible,
 			// so it is moved away from that background.
 			if (color.R >= MySettings.Default.CurrentLineBackColor.R - 10 && color.R <= MySettings.Default.CurrentLineBackColor.R + 10 && color.G >= MySettings.Default.CurrentLineBackColor.G - 10 && color.G <= MySettings.Default.CurrentLineBackColor.G + 10 && color.B >= MySettings.Default.CurrentLineBackColor.B - 10 && color.B <= MySettings.Default.CurrentLineBackColor.B + 10)
 			{
 				// One hash in eight shifts all three channels; otherwise the low three bits of the
 				// hash pick which channels shift, so close terms do not all shift the same way.
-				if (num % 8 == 0)
+				if (hash % 8 == 0)
 				{
 					color = Color.FromArgb(255, 180 + MySettings.Default.CurrentLineBackColor.R - color.R, 180 + MySettings.Default.CurrentLineBackColor.G - color.G, 180 + MySettings.Default.CurrentLineBackColor.B - color.B);
 				}
 				else
 				{
-					color = Color.FromArgb(255, (num % 2 == 1) ? (180 + MySettings.Default.CurrentLineBackColor.R - color.R) : color.R, (num / 2 % 2 == 1) ? (180 + MySettings.Default.CurrentLineBackColor.G - color.G) : color.G, (num / 2 / 2 % 2 == 1) ? (180 + MySettings.Default.CurrentLineBackColor.B - color.B) : color.B);
+					color = Color.FromArgb(255, (hash % 2 == 1) ? (180 + MySettings.Default.CurrentLineBackColor.R - color.R) : color.R, (hash / 2 % 2 == 1) ? (180 + MySettings.Default.CurrentLineBackColor.G - color.G) : color.G, (hash / 2 / 2 % 2 == 1) ? (180 + MySettings.Default.CurrentLineBackColor.B - color.B) : color.B);
 				}
 			}
 			dataGridViewCellStyle.ForeColor = MySettings.Default.TermDataGridViewFoundForeColor;
 			dataGridViewCellStyle.BackColor = color;
 			if (IsChangeAll)
 			{
-				string text3;
-				if (this.TermContains(this.TargetRichTextBox.Text, text2, 0, false) != null)
+				string foundTerm;
+				if (this.TermContains(this.TargetRichTextBox.Text, targetTerm, 0, false) != null)
 				{
-					int num2 = this.TermIndexOf(this.TargetRichTextBox.Text, text2, 0, out text3, false);
-					while (num2 >= 0 && num2 < this.TargetRichTextBox.TextLength)
+					int position = this.TermIndexOf(this.TargetRichTextBox.Text, targetTerm, 0, out foundTerm, false);
+					while (position >= 0 && position < this.TargetRichTextBox.TextLength)
 					{
 						// Recorded positions let later code know which target ranges carry which
 						// term row and colour.
-						this.Str2ColoredTextIndex.Add(new ColoredIndex(num2, text3.Length, index, color));
-						this.TargetRichTextBox.Select(num2, text3.Length);
+						this.Str2ColoredTextIndex.Add(new ColoredIndex(position, foundTerm.Length, index, color));
+						this.TargetRichTextBox.Select(position, foundTerm.Length);
 						this.TargetRichTextBox.SelectionBackColor = color;
 						// Advancing by at least one keeps the loop moving when TermIndexOf reports
 						// a zero-length match.
-						num2 = this.TermIndexOf(this.TargetRichTextBox.Text, text2, num2 + Math.Max(text3.Length, 1), out text3, false);
+						position = this.TermIndexOf(this.TargetRichTextBox.Text, targetTerm, position + Math.Max(foundTerm.Length, 1), out foundTerm, false);
 					}
-					num2 = this.TermIndexOf(this.SourceRichTextBox.Text, text, 0, out text3, true);
-					while (num2 >= 0 && num2 < this.SourceRichTextBox.TextLength)
+					position = this.TermIndexOf(this.SourceRichTextBox.Text, sourceTerm, 0, out foundTerm, true);
+					while (position >= 0 && position < this.SourceRichTextBox.TextLength)
 					{
-						this.Str1ColoredTextIndex.Add(new ColoredIndex(num2, text3.Length, index, color));
-						this.SourceRichTextBox.Select(num2, text3.Length);
+						this.Str1ColoredTextIndex.Add(new ColoredIndex(position, foundTerm.Length, index, color));
+						this.SourceRichTextBox.Select(position, foundTerm.Length);
 						this.SourceRichTextBox.SelectionBackColor = color;
-						num2 = this.TermIndexOf(this.SourceRichTextBox.Text, text, num2 + Math.Max(text3.Length, 1), out text3, true);
+						position = this.TermIndexOf(this.SourceRichTextBox.Text, sourceTerm, position + Math.Max(foundTerm.Length, 1), out foundTerm, true);
 					}
 				}
 			}
 			else if (IsTargetTextBoxFocused)
 			{
-				string text4 = this.TargetRichTextBox.Text;
+				string targetText = this.TargetRichTextBox.Text;
 				// The window starts one term length before the earlier of the last and current
 				// caret positions, so a match that straddles the edit point is still found. It is
 				// clamped to 0..TextLength.
-				int num3 = Math.Min(Math.Max(Math.Min(this.TargetRichTextBoxLastSelectionStart, this.TargetRichTextBoxNowSelectionStart) - text2.Length + 1, 0), this.TargetRichTextBox.TextLength);
-				int num4 = num3;
+				int windowStart = Math.Min(Math.Max(Math.Min(this.TargetRichTextBoxLastSelectionStart, this.TargetRichTextBoxNowSelectionStart) - targetTerm.Length + 1, 0), this.TargetRichTextBox.TextLength);
 				// Length is clamped so Substring never runs past the end of the text.
-				string text5 = text4.Substring(num3, Math.Min(Math.Max(this.TargetRichTextBoxNowSelectionStart - num4, 0) + text2.Length - 1, this.TargetRichTextBox.TextLength - num4));
-				string text6;
-				int num5 = this.TermIndexOf(text5, text2, 0, out text6, false);
-				if (num5 >= 0)
+				string window = targetText.Substring(windowStart, Math.Min(Math.Max(this.TargetRichTextBoxNowSelectionStart - windowStart, 0) + targetTerm.Length - 1, this.TargetRichTextBox.TextLength - windowStart));
+				string foundTerm;
+				int position = this.TermIndexOf(window, targetTerm, 0, out foundTerm, false);
+				if (position >= 0)
 				{
-					while (num5 >= 0 && num5 < this.TargetRichTextBox.TextLength)
+					while (position >= 0 && position < this.TargetRichTextBox.TextLength)
 					{
 						// Offsets from TermIndexOf are relative to the window, so the window start
 						// is added back.
-						this.TargetRichTextBox.Select(num5 + num4, text6.Length);
+						this.TargetRichTextBox.Select(position + windowStart, foundTerm.Length);
 						this.TargetRichTextBox.SelectionBackColor = color;
-						num5 = this.TermIndexOf(text5, text2, num5 + Math.Max(text6.Length, 1), out text6, false);
+						position = this.TermIndexOf(window, targetTerm, position + Math.Max(foundTerm.Length, 1), out foundTerm, false);
 					}
 					// The source is recoloured only when the row was not already styled as found,
 					// so repeated typing does not rescan the source each time.
 					if (!this.TermGridView.Rows[index].DefaultCellStyle.Equals(dataGridViewCellStyle))
 					{
-						num5 = this.TermIndexOf(this.SourceRichTextBox.Text, text, 0, out text6, true);
-						while (num5 >= 0 && num5 < this.SourceRichTextBox.TextLength)
+						position = this.TermIndexOf(this.SourceRichTextBox.Text, sourceTerm, 0, out foundTerm, true);
+						while (position >= 0 && position < this.SourceRichTextBox.TextLength)
 						{
-							this.SourceRichTextBox.Select(num5, text6.Length);
+							this.SourceRichTextBox.Select(position, foundTerm.Length);
 							this.SourceRichTextBox.SelectionBackColor = color;
-							num5 = this.TermIndexOf(this.SourceRichTextBox.Text, text, num5 + Math.Max(text6.Length, 1), out text6, true);
+							position = this.TermIndexOf(this.SourceRichTextBox.Text, sourceTerm, position + Math.Max(foundTerm.Length, 1), out foundTerm, true);
 						}
 					}
 				}
 			}
-			else if (!IsTargetTextBoxFocused && this.SourceRichTextBoxNowSelectionStart - text.Length >= 0)
+			else if (!IsTargetTextBoxFocused && this.SourceRichTextBoxNowSelectionStart - sourceTerm.Length >= 0)
 			{
-				string text7;
-				int num6 = this.TermIndexOf(this.SourceRichTextBox.Text, text, Math.Min(Math.Max(this.SourceRichTextBoxLastSelectionStart - text.Length + 1, 0), this.SourceRichTextBox.TextLength), out text7, true);
+				string foundTerm;
+				int position = this.TermIndexOf(this.SourceRichTextBox.Text, sourceTerm, Math.Min(Math.Max(this.SourceRichTextBoxLastSelectionStart - sourceTerm.Length + 1, 0), this.SourceRichTextBox.TextLength), out foundTerm, true);
 				// A match is accepted only if it begins before the current caret, meaning it lies
 				// in the text just edited.
-				if (num6 <= this.SourceRichTextBoxNowSelectionStart - 1 && num6 >= 0 && num6 < this.SourceRichTextBox.TextLength)
+				if (position <= this.SourceRichTextBoxNowSelectionStart - 1 && position >= 0 && position < this.SourceRichTextBox.TextLength)
 				{
-					this.SourceRichTextBox.Select(num6, text7.Length);
+					this.SourceRichTextBox.Select(position, foundTerm.Length);
 					this.SourceRichTextBox.SelectionBackColor = color;
 					if (!this.TermGridView.Rows[index].DefaultCellStyle.Equals(dataGridViewCellStyle))
 					{
-						num6 = this.TermIndexOf(this.TargetRichTextBox.Text, text2, 0, out text7, false);
-						while (num6 >= 0 && num6 < this.TargetRichTextBox.TextLength)
+						position = this.TermIndexOf(this.TargetRichTextBox.Text, targetTerm, 0, out foundTerm, false);
+						while (position >= 0 && position < this.TargetRichTextBox.TextLength)
 						{
-							this.TargetRichTextBox.Select(num6, text7.Length);
+							this.TargetRichTextBox.Select(position, foundTerm.Length);
 							this.TargetRichTextBox.SelectionBackColor = color;
-							for (int i = 0; i < text7.Length; i++)
+							for (int i = 0; i < foundTerm.Length; i++)
 							{
-								this.TargetRichTextBox.Select(num6, 0);
+								this.TargetRichTextBox.Select(position, 0);
 								this.TargetRichTextBox.SelectionBackColor = MySettings.Default.CurrentLineBackColor;
 							}
-							num6 = this.TermIndexOf(this.TargetRichTextBox.Text, text2, num6 + 1, out text7, false);
+							position = this.TermIndexOf(this.TargetRichTextBox.Text, targetTerm, position + 1, out foundTerm, false);
 						}
 					}
 				}
@@ -145,24 +142,24 @@ namespace Isometry
 			// Reference equality on DefaultCellStyle matters above: a fresh style object is built
 			// each call, so Equals is true only if this style was just assigned, not for an
 			// earlier call's style.
-			if (this.TermContains(this.TargetRichTextBox.Text, text2, 0, false) != null)
+			if (this.TermContains(this.TargetRichTextBox.Text, targetTerm, 0, false) != null)
 			{
 				this.TermGridView.Rows[index].DefaultCellStyle = dataGridViewCellStyle;
 			}
-			if (this.TermContains(this.TargetRichTextBox.Text, text2, 0, false) == null)
+			if (this.TermContains(this.TargetRichTextBox.Text, targetTerm, 0, false) == null)
 			{
 				// When the target no longer contains the term, source highlights are reset to the
 				// box background and the row reverts to its plain or alternating style by index
 				// parity.
 				if (this.TermGridView.Rows[index].DefaultCellStyle.Equals(dataGridViewCellStyle))
 				{
-					string text8;
-					int num7 = this.TermIndexOf(this.SourceRichTextBox.Text, text, 0, out text8, true);
-					while (num7 >= 0 && num7 < this.SourceRichTextBox.TextLength)
+					string foundTerm;
+					int position = this.TermIndexOf(this.SourceRichTextBox.Text, sourceTerm, 0, out foundTerm, true);
+					while (position >= 0 && position < this.SourceRichTextBox.TextLength)
 					{
-						this.SourceRichTextBox.Select(num7, text8.Length);
+						this.SourceRichTextBox.Select(position, foundTerm.Length);
 						this.SourceRichTextBox.SelectionBackColor = MySettings.Default.CurrentLineBackColor;
-						num7 = this.TermIndexOf(this.SourceRichTextBox.Text, text, num7 + 1, out text8, true);
+						position = this.TermIndexOf(this.SourceRichTextBox.Text, sourceTerm, position + 1, out foundTerm, true);
 					}
 				}
 				if (index % 2 == 1)
@@ -187,30 +184,26 @@ namespace Isometry
 		/// </summary>
 		private void CopyCurrentLineTextToDataSet(bool? IsSource = null)
 		{
-			bool? flag = IsSource;
-			bool flag2 = true;
-			if ((flag.GetValueOrDefault() == flag2 || flag == null) && this.SourceRichTextBox.Enabled && this.IsInEditMode && this.LineNom < this.IsometryDataSet.Translation.Count)
+			if ((IsSource == true || IsSource == null) && this.SourceRichTextBox.Enabled && this.IsInEditMode && this.LineNom < this.IsometryDataSet.Translation.Count)
 			{
-				string empty = this.GetTextFromObject(this.IsometryDataSet.Translation[this.LineNom]["Source"]);
-				if (this.SourceRichTextBox.Text != empty)
+				string oldSource = this.GetTextFromObject(this.IsometryDataSet.Translation[this.LineNom]["Source"]);
+				if (this.SourceRichTextBox.Text != oldSource)
 				{
 					this.IsometryDataSet.Translation[this.LineNom]["Source"] = this.SourceRichTextBox.Text;
 					this.SetTMRTMFinishedFalse(this.LineNom);
 					this.RunSearchTranslationBackgroundWorker();
 					// ActionNom increments per pushed change so undo entries keep their order.
-					this.AllUndoStack.Push(new UndoRedoStackClass(true, this.LineNom, this.GetActionName(), this.ActionNom++, empty));
+					this.AllUndoStack.Push(new UndoRedoStackClass(true, this.LineNom, this.GetActionName(), this.ActionNom++, oldSource));
 					this.AllRedoStack.Clear();
 				}
 			}
-			flag = IsSource;
-			flag2 = false;
-			if ((flag.GetValueOrDefault() == flag2 || flag == null) && this.TargetRichTextBox.Enabled && this.IsInEditMode && this.LineNom < this.IsometryDataSet.Translation.Count)
+			if ((IsSource == false || IsSource == null) && this.TargetRichTextBox.Enabled && this.IsInEditMode && this.LineNom < this.IsometryDataSet.Translation.Count)
 			{
-				string empty2 = this.GetTextFromObject(this.IsometryDataSet.Translation[this.LineNom]["Target"]);
-				if (this.TargetRichTextBox.Text != empty2)
+				string oldTarget = this.GetTextFromObject(this.IsometryDataSet.Translation[this.LineNom]["Target"]);
+				if (this.TargetRichTextBox.Text != oldTarget)
 				{
 					this.IsometryDataSet.Translation[this.LineNom]["Target"] = this.TargetRichTextBox.Text;
-					this.AllUndoStack.Push(new UndoRedoStackClass(false, this.LineNom, this.GetActionName(), this.ActionNom++, empty2));
+					this.AllUndoStack.Push(new UndoRedoStackClass(false, this.LineNom, this.GetActionName(), this.ActionNom++, oldTarget));
 					this.AllRedoStack.Clear();
 				}
 			}
@@ -266,9 +259,9 @@ namespace Isometry
 						streamWriter.Write(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Target"]));
 						// With filter 2 a tag of one space is dropped, and with filter 3 tags of
 						// one or two spaces are dropped; any other filter writes every tag.
-						if (this.TargetSaveFileDialog.FilterIndex != 2 || !(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]) == " "))
+						if (this.TargetSaveFileDialog.FilterIndex != 2 || this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]) != " ")
 						{
-							if (this.TargetSaveFileDialog.FilterIndex != 3 || (!(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]) == " ") && !(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]) == "  ")))
+							if (this.TargetSaveFileDialog.FilterIndex != 3 || (this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]) != " " && this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]) != "  "))
 							{
 								streamWriter.Write(this.GetTextFromObject(this.IsometryDataSet.Translation[i]["Tag"]));
 							}
@@ -317,35 +310,32 @@ namespace Isometry
 		/// </summary>
 		private string[] GetTermFileNames()
 		{
-			string[] array = new string[1000];
-			int num = 0;
-			int i = 0;
-			while (i < this.IsometryDataSet.TermFileTable.Count)
+			string[] fileNames = new string[1000];
+			for (int i = 0; i < this.IsometryDataSet.TermFileTable.Count; i++)
 			{
-				array[num++] = this.GetTextFromObject(this.IsometryDataSet.TermFileTable[i]["FileName"]);
-				i++;
+				fileNames[i] = this.GetTextFromObject(this.IsometryDataSet.TermFileTable[i]["FileName"]);
 			}
-			return array;
+			return fileNames;
 		}
 
 		private string[] GetTMFileNames()
 		{
-			string[] array = new string[1000];
+			string[] fileNames = new string[1000];
 			for (int i = 0; i < this.IsometryDataSet.TMFileTable.Count; i++)
 			{
-				array[i] = this.GetTextFromObject(this.IsometryDataSet.TMFileTable[i]["FileName"]);
+				fileNames[i] = this.GetTextFromObject(this.IsometryDataSet.TMFileTable[i]["FileName"]);
 			}
-			return array;
+			return fileNames;
 		}
 
 		private int[] GetTermScores()
 		{
-			int[] array = new int[1000];
+			int[] scores = new int[1000];
 			for (int i = 0; i < this.IsometryDataSet.TermFileTable.Count; i++)
 			{
-				array[i] = this.IsometryDataSet.TermFileTable[i].Score;
+				scores[i] = this.IsometryDataSet.TermFileTable[i].Score;
 			}
-			return array;
+			return scores;
 		}
 
 		/// <summary>
@@ -373,83 +363,80 @@ namespace Isometry
 			{
 				return;
 			}
-			string[] termFileNames2 = newProjectForm.TermFileNames;
-			int[] termFileScores = newProjectForm.TermFileScores;
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			while (num3 < termFileNames.Length)
+			string[] newTermFileNames = newProjectForm.TermFileNames;
+			int[] newTermFileScores = newProjectForm.TermFileScores;
+			int match;
+			for (int oldIndex = 0; oldIndex < termFileNames.Length; oldIndex++)
 			{
-				num2 = 0;
-				while (num2 < termFileNames2.Length && !(termFileNames[num3] == termFileNames2[num2]))
+				match = 0;
+				while (match < newTermFileNames.Length && termFileNames[oldIndex] != newTermFileNames[match])
 				{
-					num2++;
+					match++;
 				}
-				if (num2 == termFileNames2.Length)
+				if (match == newTermFileNames.Length)
 				{
-					this.DeleteTermFile(termFileNames[num3]);
+					this.DeleteTermFile(termFileNames[oldIndex]);
 				}
-				else if (termScores[num3] != termFileScores[num2])
+				else if (termScores[oldIndex] != newTermFileScores[match])
 				{
-					this.SetTermFileScore(termFileNames[num3], termFileScores[num2]);
+					this.SetTermFileScore(termFileNames[oldIndex], newTermFileScores[match]);
 				}
-				num3++;
 			}
-			for (num = 0; num < termFileNames2.Length; num++)
+			for (int newIndex = 0; newIndex < newTermFileNames.Length; newIndex++)
 			{
-				num2 = 0;
-				while (num2 < termFileNames.Length && !(termFileNames2[num] == termFileNames[num2]))
+				match = 0;
+				while (match < termFileNames.Length && newTermFileNames[newIndex] != termFileNames[match])
 				{
-					num2++;
+					match++;
 				}
-				if (num2 == termFileNames.Length)
+				if (match == termFileNames.Length)
 				{
 					// The file array ends with a null entry as the reader's terminator.
 					this.ReadTermFiles(new string[]
 					{
-						termFileNames2[num],
+						newTermFileNames[newIndex],
 						null
 					}, new int[]
 					{
-						newProjectForm.TermFileScores[num]
+						newProjectForm.TermFileScores[newIndex]
 					});
 				}
 			}
-			bool flag = false;
-			string[] tmfileNames2 = newProjectForm.TMFileNames;
+			bool tmFilesChanged = false;
+			string[] newTMFileNames = newProjectForm.TMFileNames;
 			for (int i = 0; i < tmfileNames.Length; i++)
 			{
-				num2 = 0;
-				while (num2 < tmfileNames2.Length && !(tmfileNames[i] == tmfileNames2[num2]))
+				match = 0;
+				while (match < newTMFileNames.Length && tmfileNames[i] != newTMFileNames[match])
 				{
-					num2++;
+					match++;
 				}
-				if (num2 == tmfileNames2.Length)
+				if (match == newTMFileNames.Length)
 				{
 					this.DeleteTMFile(tmfileNames[i]);
-					flag = true;
+					tmFilesChanged = true;
 				}
 			}
-			for (int j = 0; j < tmfileNames2.Length; j++)
+			for (int j = 0; j < newTMFileNames.Length; j++)
 			{
-				num2 = 0;
-				while (num2 < tmfileNames.Length && !(tmfileNames2[j] == tmfileNames[num2]))
+				match = 0;
+				while (match < tmfileNames.Length && newTMFileNames[j] != tmfileNames[match])
 				{
-					num2++;
+					match++;
 				}
-				if (num2 == tmfileNames.Length)
+				if (match == tmfileNames.Length)
 				{
 					this.ReadTMFiles(new string[]
 					{
-						tmfileNames2[j],
+						newTMFileNames[j],
 						null
 					});
-					flag = true;
+					tmFilesChanged = true;
 				}
 			}
 			// Any change to memory files invalidates every cached memory match, so the relations
 			// are cleared once after all changes.
-			if (flag)
+			if (tmFilesChanged)
 			{
 				this.ClearTMRelation();
 			}
@@ -460,16 +447,16 @@ namespace Isometry
 			// Single quotes are doubled so the name can sit inside a DataTable filter string
 			// literal.
 			string escapedFileName = (filename ?? string.Empty).Replace("'", "''");
-			DataRow[] array = this.IsometryDataSet.Term.Select("FileName = '" + escapedFileName + "'");
-			for (int i = 0; i < array.Length; i++)
+			DataRow[] rows = this.IsometryDataSet.Term.Select("FileName = '" + escapedFileName + "'");
+			for (int i = 0; i < rows.Length; i++)
 			{
-				MyDataSet.TermRow termRow = (MyDataSet.TermRow)array[i];
+				MyDataSet.TermRow termRow = (MyDataSet.TermRow)rows[i];
 				termRow["Score"] = score;
 			}
-			array = this.IsometryDataSet.TermFileTable.Select("FileName = '" + escapedFileName + "'");
-			for (int i = 0; i < array.Length; i++)
+			rows = this.IsometryDataSet.TermFileTable.Select("FileName = '" + escapedFileName + "'");
+			for (int i = 0; i < rows.Length; i++)
 			{
-				MyDataSet.TermFileTableRow termFileTableRow = (MyDataSet.TermFileTableRow)array[i];
+				MyDataSet.TermFileTableRow termFileTableRow = (MyDataSet.TermFileTableRow)rows[i];
 				termFileTableRow["Score"] = score;
 			}
 		}
@@ -709,7 +696,7 @@ namespace Isometry
 			this.TermGridView.Refresh();
 			this.HitCountDataGridView.Refresh();
 			// The setting is a whole percent; it is stored as a fraction, e.g. 70 becomes 0.7.
-			this.MinimumMatchingPercent = (double)MySettings.Default.MinimumMatchingPercent / 100.0;
+			this.MinimumMatchingPercent = MySettings.Default.MinimumMatchingPercent / 100.0;
 		}
 
 		private void SearchToolStripMenuItem_Click(object sender, EventArgs e)
@@ -755,7 +742,7 @@ namespace Isometry
 			{
 				while (this.TargetRichTextBox.CanUndo)
 				{
-					if (!(this.TargetRichTextBox.UndoActionName == Localization.不明))
+					if (this.TargetRichTextBox.UndoActionName != Localization.不明)
 					{
 						this.TargetRichTextBox.Undo();
 						return;

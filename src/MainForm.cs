@@ -574,7 +574,7 @@ namespace Isometry
 
 		private void SearchTranslationBackgroundWorker_DoWork( object sender, DoWorkEventArgs e ) {
 			DataSetAndInt di = e.Argument as DataSetAndInt;
-			MyDataSet ds = ( object )di.MyDataSetOfMyDataSetAndInt as MyDataSet;
+			MyDataSet ds = di.MyDataSetOfMyDataSetAndInt as MyDataSet;
 			List<PairTM> pairtmlist = SearchTMForAll( di.IntOfMyDataSetAndInt, true,
 				GetTextFromObject( ds.Translation[ di.IntOfMyDataSetAndInt ][ "Source" ] ), true, ds );
 			e.Result = pairtmlist;
