@@ -7,7 +7,7 @@ namespace Isometry.Tests
 {
     /// <summary>
     /// Starts a real MainForm, reaches its private members by reflection and answers the modal
-    /// dialogs that a job opens.
+    /// dialogs that a command opens.
     /// </summary>
     static class Harness
     {

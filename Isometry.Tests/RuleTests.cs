@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Isometry.Tests
 {
-    /// <summary>The rules that the jobs rest on.</summary>
+    /// <summary>The rules behind the commands: matching, splitting, searching and export.</summary>
     public class RuleTests
     {
         static readonly System.EventArgs None = System.EventArgs.Empty;

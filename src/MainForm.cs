@@ -616,11 +616,6 @@ namespace Isometry
 			if ( GetBooleanFromObject( IsometryDataSet.Translation[ LineNom ][ "TMRTMFinished" ] ) || ! TMDataGridViewIsWhole )
 			{
 				// isself一致 ============================
-				DataGridViewCellStyle sBack1 = new DataGridViewCellStyle();
-				sBack1.BackColor = MySettings.Default.TMDataGridViewAlternatingBackColor;
-				DataGridViewCellStyle wBack1 = new DataGridViewCellStyle();
-				wBack1.BackColor = MySettings.Default.TMDataGridViewBackColor;
-
 				for ( int h = e.RowIndex; h < e.RowCount + e.RowIndex; h++ )
 				{
 					// Rows from this project's own lines take their text from Translation and use
@@ -631,7 +626,7 @@ namespace Isometry
 						{
 							MyDataSet.TranslationRow dr2 = ( MyDataSet.TranslationRow )dr;
 							TMDataGridView[ "TMSource", h ].Value = dr2[ "Source" ];
-							TMDataGridView[ "TMTarget", h ].Value = dr2[ "Target" ]; ;
+							TMDataGridView[ "TMTarget", h ].Value = dr2[ "Target" ];
 						}
 						TMDataGridView.Rows[ h ].DefaultCellStyle = this.TMDataGridView.AlternatingRowsDefaultCellStyle;
 					}

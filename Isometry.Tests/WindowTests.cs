@@ -5,8 +5,8 @@ using Xunit;
 
 namespace Isometry.Tests
 {
-    /// <summary>One test a job, through the window as the program joins it.</summary>
-    public class JobTests
+    /// <summary>Each command of the main window, used as a user uses it.</summary>
+    public class WindowTests
     {
         static readonly EventArgs None = EventArgs.Empty;
 
