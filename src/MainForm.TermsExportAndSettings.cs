@@ -730,7 +730,7 @@ namespace Isometry
 		/// </summary>
 		private void UndoCurrentLineToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (!object.Equals(sender, this.TargetRichTextBox))
+			if (sender != this.TargetRichTextBox)
 			{
 				if (sender is RichTextBox && (sender as RichTextBox).CanUndo)
 				{
