@@ -617,13 +617,11 @@ namespace Isometry
                 }
                 else
                 {
-                    MyDataSet TempMyDataSet = new MyDataSet();
-                    // The worker writes a copy, so the UI can keep editing the live data set.
-                    TempMyDataSet = (MyDataSet)IsometryDataSet.Copy();
                     //バックグラウンド処理が終わっているか調べる
                     if (SaveProjectFileBackgroundWorker.IsBusy == false)
                     {//バックグラウンド開始
-                        SaveProjectFileBackgroundWorker.RunWorkerAsync(TempMyDataSet);
+                        // The worker writes a copy, so the UI can keep editing the live data set.
+                        SaveProjectFileBackgroundWorker.RunWorkerAsync((MyDataSet)IsometryDataSet.Copy());
                     }
                 }
                 ProjectFilePath = ProjectFileName;
