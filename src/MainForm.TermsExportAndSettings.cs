@@ -398,7 +398,7 @@ namespace Isometry
 						null
 					}, new int[]
 					{
-						newProjectForm.TermFileScores[newIndex]
+						newTermFileScores[newIndex]
 					});
 				}
 			}
